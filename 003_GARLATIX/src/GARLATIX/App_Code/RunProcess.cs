@@ -1,0 +1,211 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GARLATIX.RALVEROService;
+using Utilities;
+
+namespace GARLATIX.App_Code
+{
+    class RunProcess
+    {
+        #region *******E X T E R N A L - U S E *******
+
+        /// <summary>
+        /// Create or set String that 
+        /// will hold the directroy's backup path and file name
+        /// </summary>
+        public string Dir_backupName { get; set; }
+
+        /// <summary>
+        /// Create or set String that 
+        /// will hold the file's backup path and file name
+        /// </summary>
+        public string File_backupName { get; set; }
+
+        /// <summary>
+        /// Create or set String that 
+        /// will hold the Encryption backup path and file name
+        /// </summary>
+        public string Encry_backupName { get; set; }
+
+        /// <summary>
+        /// Create or set String that 
+        /// will hold the SafeSite backup path and file name
+        /// </summary>
+        public string SSafe_backupName { get; set; }
+
+        #endregion
+
+        //Get the Current Path where this is running from
+        private string m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + "\\Data";
+
+        private string strErrorFile = "Error_Log.txt";
+        private Mutex mut_0 = new Mutex();
+        private Mutex mut_1 = new Mutex();
+        private Mutex mut_2 = new Mutex();
+        private Mutex mut_3 = new Mutex();
+
+
+        /// <summary>
+        /// This Method will Perform the GarlaTix Service
+        /// for a Dirctory Restore
+        /// </summary>
+        public void RunDir()
+        {
+            try
+            {
+                //Set the Deciding Variables,
+                //Get the current solutions path.
+                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+                strPath += @"\Data";
+                strPath = strPath.Replace(@"file:\", @"");
+                strPath = strPath.Replace(@"File:\", @"");
+
+                mut_0.WaitOne();
+
+                string strBackupDirName = Dir_backupName;
+                var lib = new RALVEROServ();
+
+                string results = lib.StartExternally(0, strBackupDirName, strPath);
+
+                mut_0.ReleaseMutex();
+
+                MessageBox.Show(results, "Process Results", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            catch (Exception ex)
+            {
+                string strException = string.Empty;
+
+                // Send the error to the log file.
+                Util.WriteToFile(m_app_path, strErrorFile, ex.Message, out strException);
+            }
+        }
+
+        /// <summary>
+        /// This Method will Perform the GarlaTix Service
+        /// for a Files Restore
+        /// </summary>
+        public void RunFile()
+        {
+            try
+            {
+                //Set the Deciding Variables,
+                //Get the current solutions path.
+                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+                strPath += @"\Data";
+                strPath = strPath.Replace(@"file:\", @"");
+                strPath = strPath.Replace(@"File:\", @"");
+
+                mut_1.WaitOne();
+
+                string strBackupDirName = File_backupName;
+                var lib = new RALVEROServ();
+
+                string results = lib.StartExternally(1, strBackupDirName, strPath);
+
+                mut_1.ReleaseMutex();
+
+                MessageBox.Show(results, "Process Results", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            catch (Exception ex)
+            {
+                string strException = string.Empty;
+
+                // Send the error to the log file.
+                Util.WriteToFile(m_app_path, strErrorFile, ex.Message, out strException);
+            }
+        }
+
+        /// <summary>
+        /// This Method will Perform the GarlaTix Service
+        /// for an Encryption Restore
+        /// </summary>
+        public void RunEncry()
+        {
+            try
+            {
+                //Set the Deciding Variables,
+                //Get the current solutions path.
+                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+                strPath += @"\Data";
+                strPath = strPath.Replace(@"file:\", @"");
+                strPath = strPath.Replace(@"File:\", @"");
+
+                mut_2.WaitOne();
+
+                string strBackupDirName = Encry_backupName;
+                var lib = new RALVEROServ();
+
+                string results = lib.StartExternally(2, strBackupDirName, strPath);
+
+                mut_2.ReleaseMutex();
+
+                MessageBox.Show(results, "Process Results", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            catch (Exception ex)
+            {
+                string strException = string.Empty;
+
+                // Send the error to the log file.
+                Util.WriteToFile(m_app_path, strErrorFile, ex.Message, out strException);
+            }
+        }
+
+        /// <summary>
+        /// This Method will Perform the GarlaTix Service
+        /// for an SafeSite Restore
+        /// </summary>
+        public void RunSSafe()
+        {
+            try
+            {
+                //Set the Deciding Variables,
+                //Get the current solutions path.
+                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+                strPath += @"\Data";
+                strPath = strPath.Replace(@"file:\", @"");
+                strPath = strPath.Replace(@"File:\", @"");
+
+                mut_3.WaitOne();
+
+                string strBackupDirName = SSafe_backupName;
+                var lib = new RALVEROServ();
+
+                string results = lib.StartExternally(3, strBackupDirName, strPath);
+
+                mut_3.ReleaseMutex();
+
+                MessageBox.Show(results, "Process Results", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            catch (Exception ex)
+            {
+                string strException = string.Empty;
+
+                // Send the error to the log file.
+                Util.WriteToFile(m_app_path, strErrorFile, ex.Message, out strException);
+            }
+        }
+
+        /// <summary>
+        /// This Method sets the Switch to determine 
+        /// if Passwording is enabled
+        /// </summary>
+        public bool Check_Password()
+        {
+            bool _checkPassword;
+            //Set the Deciding Variables,
+            //Get the current solutions path.
+            string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+            strPath += @"\Data";
+
+            var lib = new RALVEROServ();
+
+            _checkPassword = lib.Check_Password(strPath);
+
+            return _checkPassword;
+
+        }
+    }
+}

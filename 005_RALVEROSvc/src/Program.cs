@@ -1,0 +1,18 @@
+using System.ServiceProcess;
+
+namespace RALVEROSvc
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        static void Main()
+        {
+            ServiceBase[] ServicesToRun;
+            ServicesToRun = new ServiceBase[] { new RALVEROSvc() };
+            // Blocks until the service control manager stops the service.
+            ServiceBase.Run(ServicesToRun);
+        }
+    }
+}

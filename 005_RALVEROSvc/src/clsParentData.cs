@@ -1,0 +1,426 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security.Cryptography;
+using System.IO;
+using Microsoft.Win32;
+
+namespace RALVEROSvc
+{
+    /// <summary>
+    /// Holds the install folder that the drive searches find. Exe_Path stays null or empty until a
+    /// folder named with "RALVERO SAFE" is found that holds one of the marker files.
+    /// </summary>
+    public static class clsParentData
+    {
+
+        /// <summary>
+        /// Indicates whether the search continues beyond the Users folders on a second pass.
+        /// </summary>
+        private static bool blnContinueSearch { get; set; }
+
+        /// <summary>
+        /// Specify and retrieve RALVERO SAFE's installation location.
+        /// </summary>
+        public static String Exe_Path { get; set; }
+
+        /// <summary>
+        /// Search the current system for RALVERO SAFE's installation.
+        /// </summary>
+        /// <param name="strFileName_1">List of key words that specify the instalalation path</param>
+        public static void Find_File_Path(List<string> strFileName_1)
+        {
+            try
+            {
+                string strFilePath = String.Empty;
+                // Every loop below reads dRives[0], so it repeats the first drive once for each
+                // drive present instead of visiting each drive.
+                DriveInfo[] dRives = DriveInfo.GetDrives();
+                System.OperatingSystem osInfo = System.Environment.OSVersion;
+                switch (osInfo.Platform)
+                {
+                    case System.PlatformID.Win32Windows:
+                        switch (osInfo.Version.Minor)
+                        {
+                            case 0:
+                            case 10:
+                            case 90:
+                                for (int drives = 0; drives < dRives.Length; drives++)
+                                {
+                                    DirectoryInfo source1 = new DirectoryInfo(dRives[0].ToString());
+                                    foreach (DirectoryInfo dir in source1.GetDirectories())
+                                    {
+                                        if (!dir.Attributes.ToString().Contains("System"))
+                                        {
+
+                                            Process_Directories(strFileName_1, dir);
+                                            // strFilePath is never assigned in this method, so
+                                            // these break checks never fire. The search is stopped
+                                            // only by foundPath inside Process_Directories.
+                                            if (strFilePath != "")
+                                            {
+                                                break;
+                                            }
+                                        }
+                                        if (strFilePath != "")
+                                        {
+                                            break;
+                                        }
+
+                                    }
+                                    if (strFilePath != "")
+                                    {
+                                        break;
+                                    }
+
+                                }
+                                break;
+                        }
+                        break;
+
+                    case System.PlatformID.Win32NT:
+                        switch (osInfo.Version.Major)
+                        {
+                            case 3:
+                            case 4:
+                            case 5:
+                                for (int drives = 0; drives < dRives.Length; drives++)
+                                {
+                                    DirectoryInfo source = new DirectoryInfo(dRives[0].ToString());
+                                    foreach (DirectoryInfo dir in source.GetDirectories())
+                                    {
+                                        if (!dir.Attributes.ToString().Contains("System"))
+                                        {
+
+                                            Process_Directories(strFileName_1, dir);
+                                            if (strFilePath != "")
+                                            {
+                                                break;
+                                            }
+                                        }
+
+                                        if (strFilePath != "")
+                                        {
+                                            break;
+                                        }
+                                    }
+                                    if (strFilePath != "")
+                                    {
+                                        break;
+                                    }
+
+                                }
+                                break;
+                            default:
+                                for (int drives = 0; drives < dRives.Length; drives++)
+                                {
+                                    DirectoryInfo source = new DirectoryInfo(dRives[0].ToString());
+                                    foreach (DirectoryInfo dir in source.GetDirectories())
+                                    {
+                                        if (!dir.Attributes.ToString().Contains("System") && dir.FullName.Contains("Users") && !blnContinueSearch)
+                                        {
+
+                                            Process_Directories(strFileName_1, dir);
+                                            if (strFilePath != "")
+                                            {
+                                                break;
+                                            }
+                                        }
+                                        else if (!dir.Attributes.ToString().Contains("System") && blnContinueSearch)
+                                        {
+                                            Process_Directories(strFileName_1, dir);
+                                            if (strFilePath != "")
+                                            {
+                                                break;
+                                            }
+                                        }
+
+                                        if (strFilePath != "")
+                                        {
+                                            break;
+                                        }
+                                    }
+                                    if (strFilePath != "")
+                                    {
+                                        break;
+                                    }
+
+                                }
+                                // For search C drive for installation folder if the installation folder could not be found the first time
+                                if (strFilePath == "")
+                                {
+                                    // blnContinueSearch is static and is never reset to false, so
+                                    // later calls skip the Users-only pass and search every
+                                    // folder.
+                                    if (blnContinueSearch == false) // if the current scan is not the second, otherwise blnContinueSearch would be true
+                                    {
+                                        blnContinueSearch = true;
+                                        Find_File_Path(strFileName_1);
+                                    }
+
+                                }
+                                break;
+                        }
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any failure, such as an unready drive, ends the search quietly and leaves
+                // Exe_Path unchanged.
+                string strError = ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// Locates the installation path of RALVERO SAFE
+        /// </summary>
+        /// <param name="strFileName_1">List of key words that specify the instalalation path</param>
+        /// <param name="blnNoFilter">Flag specifies no filtering or avoiding system folders</param>
+        public static void Find_File_Path(List<string> strFileName_1, bool blnNoFilter)
+        {
+            try
+            {
+                string strFilePath = String.Empty;
+                DriveInfo[] dRives = DriveInfo.GetDrives();
+                System.OperatingSystem osInfo = System.Environment.OSVersion;
+                switch (osInfo.Platform)
+                {
+                    case System.PlatformID.Win32Windows:
+                        switch (osInfo.Version.Minor)
+                        {
+                            case 0:
+                            case 10:
+                            case 90:
+                                for (int drives = 0; drives < dRives.Length; drives++)
+                                {
+                                    DirectoryInfo source1 = new DirectoryInfo(dRives[drives].ToString());
+                                    foreach (DirectoryInfo dir in source1.GetDirectories())
+                                    {
+                                        // Users folders are excluded on the older platforms and
+                                        // searched on version 6.
+                                        if (!dir.Attributes.ToString().Contains("System") && !dir.FullName.Contains("Users"))
+                                        {
+
+                                            Process_Directories_No_Filtering(strFileName_1, dir);
+                                            if (strFilePath != "")
+                                            {
+                                                break;
+                                            }
+                                        }
+                                       
+                                        if (strFilePath != "")
+                                        {
+                                            break;
+                                        }
+
+                                    }
+                                    if (strFilePath != "")
+                                    {
+                                        break;
+                                    }
+
+                                }
+                                break;
+                        }
+                        break;
+
+                    case System.PlatformID.Win32NT:
+                        switch (osInfo.Version.Major)
+                        {
+                            case 3:
+                            case 4:
+                            case 5:
+                                for (int drives = 0; drives < dRives.Length; drives++)
+                                {
+                                    DirectoryInfo source = new DirectoryInfo(dRives[drives].ToString());
+                                    foreach (DirectoryInfo dir in source.GetDirectories())
+                                    {
+                                        if (!dir.Attributes.ToString().Contains("System") && !dir.FullName.Contains("Users"))
+                                        {
+
+                                            Process_Directories_No_Filtering(strFileName_1, dir);
+                                            if (strFilePath != "")
+                                            {
+                                                break;
+                                            }
+                                        }
+                                       
+                                        if (strFilePath != "")
+                                        {
+                                            break;
+                                        }
+                                    }
+                                    if (strFilePath != "")
+                                    {
+                                        break;
+                                    }
+
+                                }
+                                break;
+                            case 6:
+                                for (int drives = 0; drives < dRives.Length; drives++)
+                                {
+                                    DirectoryInfo source = new DirectoryInfo(dRives[drives].ToString());
+                                    foreach (DirectoryInfo dir in source.GetDirectories())
+                                    {
+                                        if (!dir.Attributes.ToString().Contains("System") && dir.FullName.Contains("Users"))
+                                        {
+
+                                            Process_Directories_No_Filtering(strFileName_1, dir);
+                                            if (strFilePath != "")
+                                            {
+                                                break;
+                                            }
+                                        }
+                                        else if (!dir.Attributes.ToString().Contains("System") && blnContinueSearch)
+                                        {
+                                            Process_Directories_No_Filtering(strFileName_1, dir);
+                                            if (strFilePath != "")
+                                            {
+                                                break;
+                                            }
+                                        }
+
+                                        if (strFilePath != "")
+                                        {
+                                            break;
+                                        }
+                                    }
+                                    if (strFilePath != "")
+                                    {
+                                        break;
+                                    }
+
+                                }
+                                // For search C drive for installation folder if the installation folder could not be found the first time
+                                if (strFilePath == "")
+                                {
+                                    if (blnContinueSearch == false) // if the current scan is not the second, otherwise blnContinueSearch would be true
+                                    {
+                                        blnContinueSearch = true;
+                                        // This recursion happens only while blnContinueSearch is
+                                        // false. After the first stage has recursed, it is already
+                                        // true here.
+                                        Find_File_Path(strFileName_1, blnNoFilter);
+                                    }
+
+                                }
+                                break;
+                        }
+                        break;
+                }
+            }
+            catch (Exception ex)
+            {
+                string strError = ex.Message;
+            }
+        }
+        /// <summary>
+        /// Searches each folder for RALVERO SAFE's installation, filters system folders
+        /// </summary>
+        /// <param name="strFileName_1">List of key words that specify the instalalation path</param>
+        /// <param name="source">Folder to search</param>
+        private static void Process_Directories(List<string> strFileName_1, DirectoryInfo source)
+        {
+            
+            string strFileName = String.Empty;
+            try
+            {
+                FileInfo[] files = source.GetFiles();
+                foreach (FileInfo file in files)
+                {
+                    for (int desired_File = 0; desired_File < strFileName_1.Count; desired_File++)
+                    {
+                        // Both the file name and the path comparisons are case-sensitive.
+                        if (strFileName_1[desired_File].ToString() == file.Name.ToString() && source.FullName.Contains("RALVERO SAFE"))
+                        {
+                            foundPath = file.FullName.ToString();
+                            int Last_Index = foundPath.LastIndexOf("\\");
+                            // Cuts off the file name to keep its folder, so "D:\Apps\RALVERO
+                            // SAFE\License.txt" becomes "D:\Apps\RALVERO SAFE".
+                            foundPath = foundPath.Substring(0, Last_Index);
+                            Exe_Path = foundPath;
+                            break;
+                        }
+                    }
+
+                    // foundPath is static and never cleared. Once it is set, later searches do no
+                    // work, and a second search cannot replace a path that is wrong.
+                    if (foundPath != "")
+                    {
+                        break;
+                    }
+                }
+                if (foundPath == "")
+                {
+                    DirectoryInfo[] subDirs = source.GetDirectories();
+                    foreach (DirectoryInfo dirInfo in subDirs)
+                    {
+                        if (!dirInfo.Attributes.ToString().Contains("System"))
+                        {
+                            Process_Directories(strFileName_1, dirInfo);
+                        }
+                    }
+                }
+            }
+            catch (UnauthorizedAccessException ex)
+            {
+                    string strError = ex.Message;
+            }
+        }
+ 
+        /// <summary>
+        ///  Searches each folder for RALVERO SAFE's installation, filters system folders
+        /// </summary>
+        /// <param name="strFileName_1">List of key words that specify the instalalation path</param>
+        /// <param name="source">Folder to search</param>
+        private static void Process_Directories_No_Filtering(List<string> strFileName_1, DirectoryInfo source)
+        {
+           string strError_Message = String.Empty;
+            string strFileName = String.Empty;
+            try
+            {
+                FileInfo[] files = source.GetFiles();
+                foreach (FileInfo file in files)
+                {
+                    for (int desired_File = 0; desired_File < strFileName_1.Count; desired_File++)
+                    {
+                        if (strFileName_1[desired_File].ToString() == file.Name.ToString() && source.FullName.Contains("RALVERO SAFE"))
+                        {
+                            foundPath = file.FullName.ToString();
+                            int Last_Index = foundPath.LastIndexOf("\\");
+                            foundPath = foundPath.Substring(0, Last_Index);
+                            Exe_Path = foundPath;
+                            break;
+                        }
+                    }
+
+                    if (foundPath != "")
+                    {
+                        break;
+                    }
+                }
+                if (foundPath == "")
+                {
+                    DirectoryInfo[] subDirs = source.GetDirectories();
+                    foreach (DirectoryInfo dirInfo in subDirs)
+                    {
+                        if (!dirInfo.Attributes.ToString().Contains("System"))
+                        {
+                           Process_Directories_No_Filtering(strFileName_1, dirInfo);
+                        }
+                    }
+                }
+            }
+            catch (UnauthorizedAccessException ex)
+            {
+                strError_Message = ex.Message;
+            }
+        }
+        /// <summary>
+        /// Installation path of RALVERO SAFE found by the search
+        /// </summary>
+        private static string foundPath = string.Empty;
+    }
+}
