@@ -472,7 +472,7 @@ namespace Utilities
                     if (strFileName_1 == file.Name.ToString())
                     {
                         foundPath = file.FullName.ToString();
-                        int next = foundPath.LastIndexOf(@"\");
+                        int next = foundPath.LastIndexOf(Path.DirectorySeparatorChar);
 
                         foundPath = foundPath.Substring(0, next);
 
@@ -518,7 +518,7 @@ namespace Utilities
                     if (strFileName_1 == file.Name.ToString())
                     {
                         foundPath = file.FullName.ToString();
-                        int next = foundPath.IndexOf(@"\");
+                        int next = foundPath.IndexOf(Path.DirectorySeparatorChar);
                         foundPath = foundPath.Substring(0, next);
                         
                         strDrive = foundPath + "\\";

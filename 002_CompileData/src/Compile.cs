@@ -2,6 +2,7 @@
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml;
 using System.Reflection;
 using System.IO;
@@ -515,13 +516,11 @@ namespace CompileData
                     break;
             }
 
-            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             //C : \Program Files\GARLATIX 3.0
             strAp_Path += "\\Data";
 
-            // The URI prefix has to be stripped before the path reaches the file system. Both
-            // casings are removed because CodeBase may report the scheme as "file" or "File".
-            // Example: "file:\C:\App\bin\Data" becomes "C:\App\bin\Data".
+            // Any "file:\" URI prefix is stripped, in both casings.
             strAp_Path = strAp_Path.Replace("file:\\", "");
             strAp_Path = strAp_Path.Replace("File:\\", "");
 
@@ -567,7 +566,7 @@ namespace CompileData
 
             m_strFileName = "\\Directory.xml";
 
-            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             //C : \Program Files\GARLATIX 3.0
             strAp_Path += "\\Data";
 
@@ -652,7 +651,7 @@ namespace CompileData
             // The file list plan type keeps a FileList element holding one Source child per path.
             m_strFileName = "\\Files.xml";
 
-            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             //C : \Program Files\GARLATIX 3.0
             strAp_Path += "\\Data";
 
@@ -732,7 +731,7 @@ namespace CompileData
             // Append_XML_Data_OverLoad.
             m_strFileName = "\\Encrypt.xml";
 
-            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             //C : \Program Files\GARLATIX 3.0
             strAp_Path += "\\Data";
 
@@ -815,7 +814,7 @@ namespace CompileData
             // Append_XML_Data_OverLoad merges them.
             m_strFileName = "\\SSafe.xml";
 
-            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             //C : \Program Files\GARLATIX 3.0
             strAp_Path += "\\Data";
 
@@ -908,7 +907,7 @@ namespace CompileData
                     break;
             }
 
-            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+            string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
             //C : \Program Files\GARLATIX 3.0
             strAp_Path += "\\Data";
 
@@ -1172,7 +1171,7 @@ namespace CompileData
                                                 // lists, by matching their text against strList.
                                                 if (xNode.Name == "FileList" && strList.Count > 0)
                                                 {
-                                                    foreach (XmlNode Node1 in xNode)
+                                                    foreach (XmlNode Node1 in xNode.Cast<XmlNode>().ToList())
                                                     {
                                                         for (int j = 0; j < strList.Count; j++)
                                                         {
@@ -1547,7 +1546,7 @@ namespace CompileData
                                                 // lists.
                                                 if (xNode.Name == "FileList" && strList.Count > 0)
                                                 {
-                                                    foreach (XmlNode Node1 in xNode)
+                                                    foreach (XmlNode Node1 in xNode.Cast<XmlNode>().ToList())
                                                     {
                                                         for (int j = 0; j < strList.Count; j++)
                                                         {
@@ -2030,8 +2029,7 @@ namespace CompileData
         }
 
         /// <summary>
-        /// Empties the first BackupName whose ID matches and saves the file. RemoveAll drops the ID
-        /// and all children but leaves an empty BackupName element in place. Returns false when
+        /// Removes the first BackupName whose ID matches and saves the file. Returns false when
         /// there is no match or an error occurs.
         /// </summary>
         private bool RemovePlan(string fileName, string bkPlan_Name)
@@ -2062,15 +2060,12 @@ namespace CompileData
                                 {
                                     if (attrNode.Name == "ID" && attrNode.Value == bkPlan_Name)
                                     {
-                                        // Removing the ID attribute means later lookups by this
-                                        // name no longer match the emptied element, so saving a
-                                        // plan with the same name appends a new entry.
-                                        compNode.RemoveAll();
+                                        node.RemoveChild(compNode);
                                         lResult = true;
                                         xmlDoc.Save(fileName);
                                         blDone = true;
                                         // Save has already run, and the flags stop all three loops
-                                        // so the now empty node list is not walked further.
+                                        // so the changed node list is not walked further.
                                         break;
                                     }
                                 }
@@ -2121,7 +2116,7 @@ namespace CompileData
                                 {
                                     if (attrNode.Name == "ID" && attrNode.Value == bkPlan_Name)
                                     {
-                                        compNode.RemoveAll();
+                                        node.RemoveChild(compNode);
                                         strResult = true;
                                         xmlDoc.Save(fileName);
                                         blDone = true;

@@ -263,10 +263,9 @@ namespace RALVEROSvc
                                 {
                                     if (str_Plan_Date_Start == DateTime.Now.ToShortDateString())
                                     {
-                                        // Start time minus now. With a 14:05 start, checks from
-                                        // 14:01 to 14:05 give 0 to 4 minutes and pass, 14:00 gives
-                                        // 5 and fails, and 14:06 gives -1 and fails.
-                                        tsDiff_Time = (dt.Subtract(dtNow));
+                                        // Now minus start time, as for the other occurrences.
+                                        // With a 14:05 start, checks from 14:05 to 14:09 pass.
+                                        tsDiff_Time = (dtNow.Subtract(dt));
                                         if (tsDiff_Time.Hours == 0 && ((tsDiff_Time.Minutes > -0.01 && tsDiff_Time.Minutes < 5) || tsDiff_Time.Minutes == 0))
                                         {
                                             blnExecute = true; // indicates the backup can run 
@@ -336,8 +335,8 @@ namespace RALVEROSvc
                                     // Start:: Check Running Time of a Plan.
 
                                     tsDiff_Time = (dtNow.Subtract(dt));
-                                    // Now minus start time, the reverse of the one-time check.
-                                    // With a 14:05 start, checks from 14:05 to 14:09 pass.
+                                    // Now minus start time. With a 14:05 start, checks from
+                                    // 14:05 to 14:09 pass.
                                     if (tsDiff_Time.Hours == 0 && ((tsDiff_Time.Minutes < 5 && tsDiff_Time.Minutes > -0.01) || tsDiff_Time.Minutes == 0))
                                     {
 

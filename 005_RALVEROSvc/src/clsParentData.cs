@@ -33,8 +33,6 @@ namespace RALVEROSvc
             try
             {
                 string strFilePath = String.Empty;
-                // Every loop below reads dRives[0], so it repeats the first drive once for each
-                // drive present instead of visiting each drive.
                 DriveInfo[] dRives = DriveInfo.GetDrives();
                 System.OperatingSystem osInfo = System.Environment.OSVersion;
                 switch (osInfo.Platform)
@@ -47,7 +45,7 @@ namespace RALVEROSvc
                             case 90:
                                 for (int drives = 0; drives < dRives.Length; drives++)
                                 {
-                                    DirectoryInfo source1 = new DirectoryInfo(dRives[0].ToString());
+                                    DirectoryInfo source1 = new DirectoryInfo(dRives[drives].ToString());
                                     foreach (DirectoryInfo dir in source1.GetDirectories())
                                     {
                                         if (!dir.Attributes.ToString().Contains("System"))
@@ -86,7 +84,7 @@ namespace RALVEROSvc
                             case 5:
                                 for (int drives = 0; drives < dRives.Length; drives++)
                                 {
-                                    DirectoryInfo source = new DirectoryInfo(dRives[0].ToString());
+                                    DirectoryInfo source = new DirectoryInfo(dRives[drives].ToString());
                                     foreach (DirectoryInfo dir in source.GetDirectories())
                                     {
                                         if (!dir.Attributes.ToString().Contains("System"))
@@ -114,7 +112,7 @@ namespace RALVEROSvc
                             default:
                                 for (int drives = 0; drives < dRives.Length; drives++)
                                 {
-                                    DirectoryInfo source = new DirectoryInfo(dRives[0].ToString());
+                                    DirectoryInfo source = new DirectoryInfo(dRives[drives].ToString());
                                     foreach (DirectoryInfo dir in source.GetDirectories())
                                     {
                                         if (!dir.Attributes.ToString().Contains("System") && dir.FullName.Contains("Users") && !blnContinueSearch)
@@ -161,6 +159,12 @@ namespace RALVEROSvc
                                 }
                                 break;
                         }
+                        break;
+
+                    case System.PlatformID.Unix:
+                        // The home folder is the counterpart of the Users folders searched first
+                        // on Windows.
+                        Process_Directories(strFileName_1, new DirectoryInfo(Environment.GetEnvironmentVariable("HOME")));
                         break;
                 }
             }
@@ -309,6 +313,10 @@ namespace RALVEROSvc
                                 break;
                         }
                         break;
+
+                    case System.PlatformID.Unix:
+                        Process_Directories_No_Filtering(strFileName_1, new DirectoryInfo(Environment.GetEnvironmentVariable("HOME")));
+                        break;
                 }
             }
             catch (Exception ex)
@@ -336,7 +344,7 @@ namespace RALVEROSvc
                         if (strFileName_1[desired_File].ToString() == file.Name.ToString() && source.FullName.Contains("RALVERO SAFE"))
                         {
                             foundPath = file.FullName.ToString();
-                            int Last_Index = foundPath.LastIndexOf("\\");
+                            int Last_Index = foundPath.LastIndexOf(Path.DirectorySeparatorChar);
                             // Cuts off the file name to keep its folder, so "D:\Apps\RALVERO
                             // SAFE\License.txt" becomes "D:\Apps\RALVERO SAFE".
                             foundPath = foundPath.Substring(0, Last_Index);
@@ -389,7 +397,7 @@ namespace RALVEROSvc
                         if (strFileName_1[desired_File].ToString() == file.Name.ToString() && source.FullName.Contains("RALVERO SAFE"))
                         {
                             foundPath = file.FullName.ToString();
-                            int Last_Index = foundPath.LastIndexOf("\\");
+                            int Last_Index = foundPath.LastIndexOf(Path.DirectorySeparatorChar);
                             foundPath = foundPath.Substring(0, Last_Index);
                             Exe_Path = foundPath;
                             break;

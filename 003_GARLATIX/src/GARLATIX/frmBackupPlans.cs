@@ -28,7 +28,7 @@ namespace GARLATIX
         /// it from 0.
         /// </summary>
         int m_cmbExistingPlans_Indx = 0;
-        string m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+        string m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         bool m_Initial_Run = false;
         /// <summary>
         /// This is shared by both GetInstance overloads. btnEdit_Click uses it as the MDI parent
@@ -201,9 +201,7 @@ namespace GARLATIX
             string _fileName = string.Empty;
             int DisplayLen = 0;
             strFile = m_app_path + "\\Data" + strFileName;
-            // CodeBase is a URI, so after GetDirectoryName the path starts with "file:\". Only the
-            // "file:\" and "File:\" spellings are removed here. For example,
-            // "file:\C:\App\Data\Directory.xml" becomes "C:\App\Data\Directory.xml".
+            // Only the "file:\" and "File:\" URI prefixes are removed here.
             strFile = strFile.Replace(@"file:\", "");
             strFile = strFile.Replace(@"File:\", "");
             txtDetails.Text = "";

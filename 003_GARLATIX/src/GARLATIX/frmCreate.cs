@@ -83,10 +83,10 @@ namespace GARLATIX
         #region Variables
 
         /// <summary>
-        /// CodeBase is a URI, so this value starts with a "file:\" prefix after GetDirectoryName;
-        /// the plan loaders strip that prefix before opening files here.
+        /// Location is a plain path, so the "file:\" strips in the plan loaders find nothing to
+        /// remove here.
         /// </summary>
-        private String m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + @"\Data";
+        private String m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\Data";
         private String strErrorFile = "Error_Log.txt";
 
         #endregion
@@ -508,7 +508,7 @@ namespace GARLATIX
                 String strPath = Util.format_Invalid_String(strTemp);
                 int intIndex = strPath.LastIndexOf("\\");
 
-                int intIndex2 = strTemp.LastIndexOf("\\");
+                int intIndex2 = strTemp.LastIndexOf(Path.DirectorySeparatorChar);
                 //  Save the full path
                 fileEncryList.Add(strPath);
 
@@ -1206,7 +1206,7 @@ namespace GARLATIX
                     // "D:\VSS\srcsafe.ini" gives "D:\VSS". The backup must not be written into
                     // that same folder, compared without regard to case.
                     string strDB = txtSourceSafeDB.Text;
-                    int intDBLength = strDB.LastIndexOf("\\");
+                    int intDBLength = strDB.LastIndexOf(Path.DirectorySeparatorChar);
                     strDB = strDB.Substring(0, intDBLength);
 
                     if (strDB.ToUpper() == txtSourceDest.Text.ToUpper())
@@ -1927,7 +1927,7 @@ namespace GARLATIX
                 String strPath = Util.format_Invalid_String(openFileDialog1.FileName.ToString());
                 int intIndex = strPath.LastIndexOf("\\");
 
-                int intIndex2 = strTemp.LastIndexOf("\\");
+                int intIndex2 = strTemp.LastIndexOf(Path.DirectorySeparatorChar);
                 //  Save the full path
                 fileDirList.Add(strPath);
 
@@ -2803,9 +2803,7 @@ namespace GARLATIX
         private void Load_Directory_Plan(string PlanName)
         {
             string strPath = m_app_path + m_DirBackup_File;
-            // Removes the URI prefix left by CodeBase in m_app_path, so a path like
-            // "file:\C:\App\Data\Directory.xml" becomes "C:\App\Data\Directory.xml". Both
-            // spellings are replaced because Replace is case-sensitive.
+            // Removes a "file:\" URI prefix, in both spellings because Replace is case-sensitive.
             strPath = @strPath.Replace("file:\\", "");
             strPath = @strPath.Replace("File:\\", "");
 
@@ -2983,7 +2981,7 @@ namespace GARLATIX
                                                         // backslash. For example "C:\Docs\a.txt" shows as
                                                         // "a.txt". A path with no backslash gives -1 + 1 =
                                                         // 0, so the whole string is shown.
-                                                        intIndex = strDir.LastIndexOf("\\");
+                                                        intIndex = strDir.LastIndexOf(Path.DirectorySeparatorChar);
                                                         fileDirList.Add(strForDir);
                                                         // Display the short name
                                                         lstFiles.Items.Add(strDir.Substring(intIndex + 1));
@@ -3090,7 +3088,7 @@ namespace GARLATIX
                                                     {
                                                         strDir = Util.un_format_Invalid_String(ndeFile.InnerText.ToString());
                                                         strForDir = Util.format_Invalid_String(strDir);
-                                                        intIndex = strDir.LastIndexOf("\\");
+                                                        intIndex = strDir.LastIndexOf(Path.DirectorySeparatorChar);
                                                         fileEncryList.Add(strForDir);
                                                         // Display the short name
                                                         lstEncry.Items.Add(strDir.Substring(intIndex + 1));

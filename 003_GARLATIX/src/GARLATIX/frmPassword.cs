@@ -88,7 +88,7 @@ namespace GARLATIX
             this.PerformLayout();
         }
 
-        private string m_app_path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+        private string m_app_path = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
         private string strFile = @"Data\Encrypt_log.txt";
 
         public string password { get; set; }

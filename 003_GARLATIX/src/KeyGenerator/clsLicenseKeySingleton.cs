@@ -18,6 +18,9 @@ namespace KeyGenerator
         private static clsLicenseKeySingleton uniqueInstance = null;
         private RegistryKey key;
         private bool m_KeyIsValid = false;
+        /// <summary>
+        /// These fields are static, so every instance shares one set of encryption settings.
+        /// </summary>
         private static string m_strEncryptionKey = null;
         private static string m_FileName = null;
         private static string m_Password = null;
@@ -74,6 +77,23 @@ namespace KeyGenerator
         }
         #endregion
 
+        #region Registry Functions
+
+        //Open a fixed subKey for reading
+        public void OpenKey( )
+        {
+            // OpenSubKey opens the key read-only and returns null when the subkey is absent, so
+            // key may be null after this call.
+            key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\MicrSoft\\Zone");
+        }
+        //Close registry access
+        public void CloseKey( )
+        {
+            // This closes the CurrentUser root handle; the key field is left as it is.
+            Microsoft.Win32.Registry.CurrentUser.Close();
+        }
+        #endregion // End of Registry Functions
+
         #region Check For License Key Methods
         /// <summary>
         /// This method will Check for a License Key in the system.
@@ -108,7 +128,7 @@ namespace KeyGenerator
             try
             {
                 string strpath = Application.ExecutablePath;
-                int position = strpath.LastIndexOf("\\");
+                int position = strpath.LastIndexOf(Path.DirectorySeparatorChar);
                 strpath = strpath.Substring(0, position);
                 strpath = strpath + "\\License.txt";
                 if(File.Exists(strpath))
@@ -143,7 +163,7 @@ namespace KeyGenerator
             string strWFpath = System.Windows.Forms.Application.ExecutablePath;
             strWFpath = strWFpath.Replace("file:\\", "");
             strWFpath = strWFpath.Replace("File:\\", "");
-            int position = strWFpath.LastIndexOf("\\");
+            int position = strWFpath.LastIndexOf(Path.DirectorySeparatorChar);
             strWFpath = strWFpath.Substring(0, position);
             strWFpath = strWFpath + "\\License.txt";
             StreamWriter sw = new StreamWriter(@strWFpath);
@@ -157,7 +177,7 @@ namespace KeyGenerator
             StreamWriter sw;
             string strDate;
             string strpath = Application.ExecutablePath;
-            int position = strpath.LastIndexOf("\\");
+            int position = strpath.LastIndexOf(Path.DirectorySeparatorChar);
             strpath = strpath.Substring(0, position);
             strpath = strpath + "\\LicenseDate.txt";
             strDate = DateTime.Now.ToLongDateString();
@@ -182,7 +202,7 @@ namespace KeyGenerator
             try
             {
                 string strpath = Application.ExecutablePath;
-                int position = strpath.LastIndexOf("\\");
+                int position = strpath.LastIndexOf(Path.DirectorySeparatorChar);
                 strpath = strpath.Substring(0, position);
                 strpath = strpath + "\\LicenseDate.txt";
                 if (File.Exists(strpath))
@@ -217,7 +237,7 @@ namespace KeyGenerator
             try
             {
                 string strpath = Application.ExecutablePath;
-                int position = strpath.LastIndexOf("\\");
+                int position = strpath.LastIndexOf(Path.DirectorySeparatorChar);
                 strpath = strpath.Substring(0, position);
                 strpath = strpath + "\\" + strFileName;
                 if(File.Exists(strpath))

@@ -269,9 +269,9 @@ namespace RALVEROService.App_Code
                 {
                     try
                     {
-                        // Entries without a "\" are skipped silently, because a file name cannot
-                        // be cut out of them.
-                        if (Src[i].ToString().Contains(@"\"))
+                        // Entries without a path separator are skipped silently, because a file
+                        // name cannot be cut out of them.
+                        if (Src[i].ToString().Contains(Path.DirectorySeparatorChar.ToString()))
                         {
                             if (overwrite)
                             {
@@ -281,7 +281,7 @@ namespace RALVEROService.App_Code
                                     File.SetAttributes(Src[i].ToString(), FileAttributes.Normal);
                                     // Use the Path.GetFileName method to obtain the file name and
                                     //// append it to the destination path.
-                                    File.Copy(Src[i].ToString(), Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(@"\") + 1), true);
+                                    File.Copy(Src[i].ToString(), Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1), true);
                                 }
                                 catch (UnauthorizedAccessException exUAEFP)
                                 {
@@ -293,7 +293,7 @@ namespace RALVEROService.App_Code
                             }
                             else
                             {
-                                if (!Util.DoesPathExist(1, Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(@"\") + 1), false))
+                                if (!Util.DoesPathExist(1, Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1), false))
                                 {
                                     // para allow for readonly or hidden files to be copied
                                     try
@@ -301,7 +301,7 @@ namespace RALVEROService.App_Code
                                         File.SetAttributes(Src[i].ToString(), FileAttributes.Normal);
                                         // Use the Path.GetFileName method to obtain the file name and
                                         //// append it to the destination path.
-                                        File.Copy(Src[i].ToString(), Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(@"\") + 1), true);
+                                        File.Copy(Src[i].ToString(), Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1), true);
                                     }
                                     catch (UnauthorizedAccessException exUAEFPOWERITE)
                                     {
@@ -394,7 +394,7 @@ namespace RALVEROService.App_Code
                             {
                                 // Encrypted output keeps the full name and adds ".enc", e.g.
                                 // "a.txt" becomes "Dst\a.txt.enc".
-                                DstTemp = Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(@"\") + 1) + ".enc";
+                                DstTemp = Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1) + ".enc";
                             }
                             else
                             {
@@ -415,7 +415,7 @@ namespace RALVEROService.App_Code
 
                             if (move)
                             {
-                                DstTemp = Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(@"\") + 1);
+                                DstTemp = Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1);
                             }
                             else
                             {
@@ -423,11 +423,10 @@ namespace RALVEROService.App_Code
                             }
 
                             // File_Length is the position of the last ".enc", and the Substring
-                            // keeps the text up to and including the character after it. If there
-                            // is no ".enc", it is -1 and the Substring is empty.
+                            // keeps the text before it, so "a.txt.enc" gives "a.txt".
                             int File_Length = DstTemp.LastIndexOf(".enc");
 
-                            DstTemp = DstTemp.Substring(0, File_Length + 1);
+                            DstTemp = DstTemp.Substring(0, File_Length);
 
                             CryptoProgressCallBack progressCallBack = new CryptoProgressCallBack(ProgressCallBackDecrypt);
                             CryptoHelp.DecryptFile(SrcFile, DstTemp, pass_word, progressCallBack);
@@ -1200,7 +1199,7 @@ namespace RALVEROService.App_Code
             // The last segment of the repository path is cut off, e.g. "\\host\vss\srcsafe.ini"
             // becomes "\\host\vss". A path with no "\" makes len -1 and Substring throws outside
             // the try block.
-            int len = Src.LastIndexOf(@"\");
+            int len = Src.LastIndexOf(Path.DirectorySeparatorChar);
             Src = Src.Substring(0, len);
 
             try

@@ -3,7 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using GARLATIX.RALVEROService;
+using RALVEROService;
 using Utilities;
 
 namespace GARLATIX.App_Code
@@ -58,7 +58,7 @@ namespace GARLATIX.App_Code
             {
                 //Set the Deciding Variables,
                 //Get the current solutions path.
-                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                 strPath += @"\Data";
                 strPath = strPath.Replace(@"file:\", @"");
                 strPath = strPath.Replace(@"File:\", @"");
@@ -93,7 +93,7 @@ namespace GARLATIX.App_Code
             {
                 //Set the Deciding Variables,
                 //Get the current solutions path.
-                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                 strPath += @"\Data";
                 strPath = strPath.Replace(@"file:\", @"");
                 strPath = strPath.Replace(@"File:\", @"");
@@ -128,7 +128,7 @@ namespace GARLATIX.App_Code
             {
                 //Set the Deciding Variables,
                 //Get the current solutions path.
-                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                 strPath += @"\Data";
                 strPath = strPath.Replace(@"file:\", @"");
                 strPath = strPath.Replace(@"File:\", @"");
@@ -163,7 +163,7 @@ namespace GARLATIX.App_Code
             {
                 //Set the Deciding Variables,
                 //Get the current solutions path.
-                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+                string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                 strPath += @"\Data";
                 strPath = strPath.Replace(@"file:\", @"");
                 strPath = strPath.Replace(@"File:\", @"");
@@ -197,7 +197,7 @@ namespace GARLATIX.App_Code
             bool _checkPassword;
             //Set the Deciding Variables,
             //Get the current solutions path.
-            string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase);
+            string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             strPath += @"\Data";
 
             var lib = new RALVEROServ();
