@@ -589,7 +589,7 @@ namespace GARLATIX
                                 // button gets its caption back. A plain Background state means the
                                 // thread is running, so the button offers to pause it. Any other
                                 // live state offers resume.
-                                if (trd_0.ThreadState == ThreadState.Background)
+                                if (trd_0.ThreadState != ThreadState.Background)
                                 {
                                     btnPauseDir.Text = "Resume Process";
                                 }
@@ -647,7 +647,7 @@ namespace GARLATIX
                         {
                             if (trd_1.IsAlive)
                             {
-                                if (trd_1.ThreadState == ThreadState.Background)
+                                if (trd_1.ThreadState != ThreadState.Background)
                                 {
                                     btnPauseDir.Text = "Resume Process";
                                 }
@@ -701,7 +701,7 @@ namespace GARLATIX
                         {
                             if (trd_2.IsAlive)
                             {
-                                if (trd_2.ThreadState == ThreadState.Background)
+                                if (trd_2.ThreadState != ThreadState.Background)
                                 {
                                     btnPauseDir.Text = "Resume Process";
                                 }
@@ -755,7 +755,7 @@ namespace GARLATIX
                         {
                             if (trd_3.IsAlive)
                             {
-                                if (trd_3.ThreadState == ThreadState.Background)
+                                if (trd_3.ThreadState != ThreadState.Background)
                                 {
                                     btnPauseDir.Text = "Resume Process";
                                 }
@@ -863,7 +863,7 @@ namespace GARLATIX
                         // applied to the File thread.
                         if (trd_1.ThreadState == ThreadState.Background)
                         {
-                            directory_Timer.Enabled = false;
+                            file_Timer.Enabled = false;
                             trd_1.Suspend();
                             lblStatus.Text = "Status:  Process Paused";
                             btnPauseDir.Text = "Resume Process";
@@ -872,7 +872,7 @@ namespace GARLATIX
                         }
                         else
                         {
-                            directory_Timer.Enabled = true;
+                            file_Timer.Enabled = true;
                             trd_1.Resume();
                             lblStatus.Text = "Status:  Process Running . . .";
                             btnPauseDir.Text = "Pause Process";
@@ -885,7 +885,7 @@ namespace GARLATIX
                         // applied to the Encrypt thread.
                         if (trd_2.ThreadState == ThreadState.Background)
                         {
-                            directory_Timer.Enabled = false;
+                            encry_Timer.Enabled = false;
                             trd_2.Suspend();
                             lblStatus.Text = "Status:  Process Paused";
                             btnPauseDir.Text = "Resume Process";
@@ -894,7 +894,7 @@ namespace GARLATIX
                         }
                         else
                         {
-                            directory_Timer.Enabled = true;
+                            encry_Timer.Enabled = true;
                             trd_2.Resume();
                             lblStatus.Text = "Status:  Process Running . . .";
                             btnPauseDir.Text = "Pause Process";
@@ -907,7 +907,7 @@ namespace GARLATIX
                         // applied to the SourceSafe thread.
                         if (trd_3.ThreadState == ThreadState.Background)
                         {
-                            directory_Timer.Enabled = false;
+                            ssafe_Timer.Enabled = false;
                             trd_3.Suspend();
                             lblStatus.Text = "Status:  Process Paused";
                             btnPauseDir.Text = "Resume Process";
@@ -916,7 +916,7 @@ namespace GARLATIX
                         }
                         else
                         {
-                            directory_Timer.Enabled = true;
+                            ssafe_Timer.Enabled = true;
                             trd_3.Resume();
                             lblStatus.Text = "Status:  Process Running . . .";
                             btnPauseDir.Text = "Pause Process";

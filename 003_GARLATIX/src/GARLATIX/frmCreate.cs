@@ -417,9 +417,7 @@ namespace GARLATIX
                 return;
             }
 
-            // The group name passed here is the encryption one, although this is the SourceSafe
-            // tab.
-            frmSchedule objSchedule = new frmSchedule("Encryption Backup Plans", txtSourceName.Text);
+            frmSchedule objSchedule = new frmSchedule("SourceSafe Backup Plans", txtSourceName.Text);
             objSchedule.Text = "Backup Schedule";
             objSchedule.ShowDialog();
         }
