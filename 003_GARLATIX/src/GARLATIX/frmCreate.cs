@@ -2976,8 +2976,8 @@ namespace GARLATIX
                                                         strDir = Util.un_format_Invalid_String(ndeFile.InnerText.ToString());
                                                         strForDir = Util.format_Invalid_String(strDir);
                                                         // The display name is the text after the last
-                                                        // backslash. For example "C:\Docs\a.txt" shows as
-                                                        // "a.txt". A path with no backslash gives -1 + 1 =
+                                                        // path separator. For example "C:\Docs\a.txt" shows
+                                                        // as "a.txt". A path with no separator gives -1 + 1 =
                                                         // 0, so the whole string is shown.
                                                         intIndex = strDir.LastIndexOf(Path.DirectorySeparatorChar);
                                                         fileDirList.Add(strForDir);
