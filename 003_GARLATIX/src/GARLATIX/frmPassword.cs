@@ -108,6 +108,7 @@ namespace GARLATIX
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+            KeyGenerator.clsLicenseKeySingleton.PswdCheck = false;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -120,7 +121,7 @@ namespace GARLATIX
                 if (tpassword == this.txtPassword.Text && this.txtPassword.Text != "")
                 {
                     KeyGenerator.clsLicenseKeySingleton.PswdCheck = true;
-                    this.Dispose();
+                    this.Close();
                 }
                 else
                 {
@@ -138,13 +139,13 @@ namespace GARLATIX
                     "Password Not Set",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation);
-                this.Dispose();
+                this.Close();
             }
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private bool Check_For_Password(out string pword)
