@@ -1164,8 +1164,7 @@ namespace GARLATIX
 
         /// <summary>
         /// Both flags are one-shot and are handled on paint rather than when they are set.
-        /// Util.refresh takes precedence over Util.refresh_reverse, and only Util.refresh is
-        /// cleared here.
+        /// Util.refresh takes precedence over Util.refresh_reverse, and each is cleared when handled.
         /// </summary>
         private void frmBackupPlans_Paint(object sender, PaintEventArgs e)
         {
@@ -1188,6 +1187,7 @@ namespace GARLATIX
                 }
                 else if (Util.refresh_reverse)
                 {
+                    Util.refresh_reverse = false;
                     // While resetter is true, SelectedIndexChanged leaves
                     // Util.existing_Plan_Selected alone. Without it, the rebuild would overwrite
                     // that value with index 0 before it is read back below.

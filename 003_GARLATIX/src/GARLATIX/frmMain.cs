@@ -74,6 +74,8 @@ namespace GARLATIX
             frmChild.MdiParent = this;
             frmChild.Show();
             frmChild.Activate();
+            // After Activate: under Mono only the active MDI child takes the maximized state.
+            frmChild.WindowState = FormWindowState.Maximized;
             frmChild.Invalidate();
         }
         #endregion
