@@ -1487,7 +1487,7 @@ namespace GARLATIX
                         objFiles.FileDescrIdentifier = txtFileDesc.Text.Trim();
 
                         // Source Files
-                        objFiles.fileDirList = fileDirList;
+                        objFiles.fileDirList = new List<string>(fileDirList);
                         if (rdoOverwriteFiles.Checked == true)
                         {
                             objFiles.FileOverwrite = true;
@@ -1554,7 +1554,7 @@ namespace GARLATIX
                         objEncryp.EncryDescrIdentifier = txtEncryptDescr.Text.Trim();
 
                         // Source Files
-                        objEncryp.EncryList = fileEncryList;
+                        objEncryp.EncryList = new List<string>(fileEncryList);
 
                         // Type - Encrypt or Decrypt
                         if (rdoEncrypt.Checked == true)
