@@ -15,7 +15,7 @@ namespace Utilities
 {
     public static class Util
     {
-        static string m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + "\\Data";
+        static string m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Data";
         static string strErrorFile = "Error_Log.txt";
         static string foundPath = string.Empty;
 
@@ -278,10 +278,10 @@ namespace Utilities
             {
                 //*****************************************************************
                 string Path = System.IO.Path.GetDirectoryName
-                    (System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+                    (System.Reflection.Assembly.GetExecutingAssembly().Location);
                 Path = Path.Replace("file:\\", "");
 
-                int iNext = Path.LastIndexOf("\\");
+                int iNext = Path.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 Path = Path.Substring(0, iNext);
 
                 DirectoryInfo parent = new DirectoryInfo(Path);

@@ -32,10 +32,9 @@ namespace CompileData
         /// </summary>
         string m_app_path_2 = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase) + "\\Data";
         /// <summary>
-        /// Folder passed to Util.WriteToFile for Error_Log.txt. Like the field above, it keeps the
-        /// URI prefix from CodeBase.
+        /// Folder passed to Util.WriteToFile for Error_Log.txt: the program's own folder.
         /// </summary>
-        string m_error_path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase);
+        string m_error_path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
         
 
         #region Backup Type

@@ -78,10 +78,8 @@ namespace RALVERO.Tests
             Assert.Equal("alpha", File.ReadAllText(Path.Combine(restored, "a.txt")));
         }
 
-        [Fact]
-        public void SourceSafe_plan_writes_the_ssarc_command_into_Backup_bat()
+        void SaveSourceSafe()
         {
-            Directory.CreateDirectory(Path.Combine(Temp, "Program Files", "Microsoft Visual SourceSafe"));
             IBack plan = new Compile();
             plan.SSafeNameIdentifier = "SS";
             plan.SSafeInstallDrvive = Temp + "/";
@@ -90,12 +88,40 @@ namespace RALVERO.Tests
             plan.SSafePassword = plan.SSafeUser = plan.SSafeUserPassword = "N/A";
             string status;
             Assert.True(plan.SaveSSafe(out status), status);
+        }
+
+        [Fact]
+        public void SourceSafe_plan_writes_the_ssarc_command_into_Backup_bat()
+        {
+            Directory.CreateDirectory(Path.Combine(Temp, "Program Files", "Microsoft Visual SourceSafe"));
+            SaveSourceSafe();
 
             Service.StartExternally(3, "SS", Data);
 
             string command = File.ReadAllText(Path.Combine(Data, "Backup.bat"));
             Assert.StartsWith("\"" + Temp + "/Program Files\\Microsoft Visual SourceSafe\\ssarc.exe\" -d- -s\"" + Temp + "/vss\" -l \"" + Temp + "/ssbk\\SourceSafe_BK_", command);
             Assert.True(Directory.Exists(Path.Combine(Temp, "ssbk")));
+        }
+
+        [Fact]
+        public void Errors_of_a_delete_and_of_a_SourceSafe_run_are_appended_to_their_error_logs()
+        {
+            string compileLog = Path.Combine(Path.GetDirectoryName(typeof(Compile).Assembly.Location), "Error_Log.txt");
+            File.Delete(compileLog);
+            CompileTests.SaveDirectory("Dir1", "/backup");
+            IBack delete = new Compile();
+            delete.BackUp_Type = 0;
+            delete.GenericNameIdentifier = "Dir1";
+            string status;
+            Assert.True(delete.DeleteBackupPlan(out status), status);
+            Assert.Contains("Dir_Schedule.xml", File.ReadAllText(compileLog));
+
+            // The desktop program's run of a plan whose SourceSafe install folder is not there.
+            SaveSourceSafe();
+            object run = Activator.CreateInstance(typeof(GARLATIX.frmMain).Assembly.GetType("GARLATIX.App_Code.RunProcess"));
+            run.GetType().GetProperty("SSafe_backupName").SetValue(run, "SS");
+            run.GetType().GetMethod("RunSSafe").Invoke(run, null);
+            Assert.Contains("SourceSafe Installaton Files Not Found", File.ReadAllText(Path.Combine(Data, "Error_Log.txt")));
         }
     }
 }

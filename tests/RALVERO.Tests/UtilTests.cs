@@ -37,5 +37,20 @@ namespace RALVERO.Tests
             Assert.Equal("The Error Log does not exist.", Util.ClearFile(folder, "log.txt", out error));
             Assert.Empty(Util.ReadFile(folder, "log.txt", out error));
         }
+
+        [Fact]
+        public void ReadFromFile_returns_the_first_line_of_LicenseDate_txt_in_the_folder_above_the_program()
+        {
+            string file = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(typeof(Util).Assembly.Location)), "LicenseDate.txt");
+            try
+            {
+                File.WriteAllLines(file, new[] { "Monday, 14 December 2026", "second" });
+                Assert.Equal("Monday, 14 December 2026", Util.ReadFromFile("LicenseDate.txt"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace KeyGenerator
     {
         #region Private Member Variables
 
-        private string m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + "\\Data";
+        private string m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Data";
 
         private string strErrorFile = "Error_Log.txt";
 

@@ -39,7 +39,7 @@ namespace GARLATIX.App_Code
         #endregion
 
         //Get the Current Path where this is running from
-        private string m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase) + "\\Data";
+        private string m_app_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Data";
 
         private string strErrorFile = "Error_Log.txt";
         private Mutex mut_0 = new Mutex();
