@@ -394,6 +394,8 @@ namespace GARLATIX
                 tmpFrm.Text = "Edit Backup Plan";
                 tmpFrm.Name = "Edit";
                 tmpFrm.Show();
+                // Under Mono only the active MDI child takes the maximized state.
+                tmpFrm.Activate();
                 // The editor is maximized after Show, once it has been attached to the MDI parent.
                 tmpFrm.WindowState = FormWindowState.Maximized;
                 tmpFrm.TopMost = true;
