@@ -135,8 +135,8 @@ namespace GARLATIX
 
 
         /// <summary>
-        /// Runs on Load. A pending plan name from GetInstance(name, type) opens that plan for
-        /// editing; otherwise the first tab is shown empty.
+        /// Runs on Load, or from GetInstance(name, type) on a form already loaded. A pending plan
+        /// name opens that plan for editing; otherwise the first tab is shown empty.
         /// </summary>
         private void InitializeForm()
         {
@@ -190,7 +190,7 @@ namespace GARLATIX
         public static frmCreate GetInstance(string strBackup_Name, int intBackup_Type)
         {
             // Must be set before the form loads. If the instance already exists and has loaded,
-            // these values wait until the next new form is created.
+            // it opens the plan at once.
             m_strBackup_Name = strBackup_Name;
             m_intBackup_Type = intBackup_Type;
 
@@ -199,6 +199,14 @@ namespace GARLATIX
                 if (uniqueInstance == null)
                 {
                     uniqueInstance = new frmCreate();
+                }
+                else if (uniqueInstance.IsHandleCreated)
+                {
+                    // The caller shows and maximizes the form; under Mono a child maximized
+                    // before it is active stays a title bar, so its state is kept.
+                    FormWindowState frmState = uniqueInstance.WindowState;
+                    uniqueInstance.InitializeForm();
+                    uniqueInstance.WindowState = frmState;
                 }
                 return uniqueInstance;
             }
