@@ -69,8 +69,8 @@ namespace GARLATIX
 
         #region Constructors
         /// <summary>
-        /// m_Initial_Run is true only across the first build and load, so a first run with no data
-        /// files shows no message box.
+        /// m_Initial_Run is true across the first build and load, so a first run with no data
+        /// files shows no message box; BuildStartupForm and Paint's reload set it the same way.
         /// </summary>
         public frmBackupPlans()
         {
@@ -160,8 +160,12 @@ namespace GARLATIX
             cmbExistingPlans.Items.Add("Encryption Backup Plans");
             cmbExistingPlans.Items.Add("SourceSafe Backup Plans");
             // Assigning the index raises SelectedIndexChanged and SelectedValueChanged, so the
-            // buttons are reset and the list is reloaded for that type.
+            // buttons are reset and the list is reloaded for that type. The selection is the
+            // program's own, so, as in the constructor, it shows no "no plans" box.
+            bool blnInitial_Run = m_Initial_Run;
+            m_Initial_Run = true;
             cmbExistingPlans.SelectedIndex = m_cmbExistingPlans_Indx;
+            m_Initial_Run = blnInitial_Run;
         }
         #endregion
 
@@ -1175,7 +1179,11 @@ namespace GARLATIX
                 if (m_refreshFlag)
                 {
                     m_refreshFlag = false;
+                    // A reload of the type shown, which a rebuild below may change: no "no plans"
+                    // box, as in the constructor.
+                    m_Initial_Run = true;
                     Load_Selected_Backup_Plans();
+                    m_Initial_Run = false;
                 }
                 if (Util.refresh)
                 {
