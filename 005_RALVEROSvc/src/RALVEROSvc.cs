@@ -25,6 +25,11 @@ namespace RALVEROSvc
         private string strErrorFile = "Error_Log.txt";
         private int strType;
         private List<string> exe_Process = new List<string>();
+        /// <summary>
+        /// Held by the tick that is checking and running plans. A plan can outlast the interval,
+        /// and the next tick waits for it rather than start that plan again.
+        /// </summary>
+        private readonly object tick_Lock = new object();
 
         /// <summary>
         /// The install folder is searched for once at construction and again on each tick while
@@ -117,6 +122,9 @@ namespace RALVEROSvc
             bool blnExecute = false;
             string strResult = string.Empty;
 
+            // Taken after dtNow is read, so a tick that waited still checks the plans against its
+            // own time, and sees the Last_Run values the earlier tick wrote.
+            Monitor.Enter(tick_Lock);
             try
             {
                 // The list is rebuilt on every tick so that a search always gets the same four
@@ -441,6 +449,10 @@ namespace RALVEROSvc
                 // for the next tick.
                 var strErrorLog = String.Empty;
                 Utilities.Util.WriteToFile(clsParentData.Exe_Path + @"\Data", strErrorFile, ex.Message, out strErrorLog);
+            }
+            finally
+            {
+                Monitor.Exit(tick_Lock);
             }
          
         }
