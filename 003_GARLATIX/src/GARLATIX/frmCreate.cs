@@ -54,11 +54,11 @@ namespace GARLATIX
         /// Full paths, in formatted form, for the Files tab. Kept at the same indexes as the short
         /// names in lstFiles; RemoveFromList relies on that pairing.
         /// </summary>
-        private static List<string> fileDirList = new List<string>();
+        private List<string> fileDirList = new List<string>();
         /// <summary>
         /// Full paths, in formatted form, for the Encryption tab, index-paired with lstEncry.
         /// </summary>
-        private static List<string> fileEncryList = new List<string>();
+        private List<string> fileEncryList = new List<string>();
 
         /// <summary>
         /// The worker thread for each tab, same index order as the plan types. Null until that
