@@ -37,7 +37,10 @@ namespace RALVERO.Tests
             string tree = Path.Combine(Temp, "tree"), top = Path.Combine(Temp, "top");
             CompileTests.SaveDirectory("Tree", tree, Path.Combine(Temp, "src"), true);
             CompileTests.SaveDirectory("Top", top, Path.Combine(Temp, "src"), false);
+            CompileTests.SaveDirectory("Missing", top, Path.Combine(Temp, "missing"), false);
 
+            // A failed run leaves the next one to copy as usual.
+            Assert.Contains("Failed", Service.StartExternally(0, "Missing", Data));
             Assert.Contains("Completed Successfully", Service.StartExternally(0, "Tree", Data));
             Assert.Contains("Completed Successfully", Service.StartExternally(0, "Top", Data));
 
@@ -45,6 +48,29 @@ namespace RALVERO.Tests
             Assert.Equal("alpha", File.ReadAllText(Copied(top, "a.txt")));
             Assert.False(File.Exists(Copied(top, "sub/b.txt")));
             Assert.NotEqual("", XDocument.Load(Path.Combine(Data, "Directory.xml")).Root.Elements().First().Element("Last_Run").Value);
+        }
+
+        [Fact]
+        public void A_file_held_open_by_another_program_fails_the_run_of_each_copying_type()
+        {
+            CompileTests.SaveDirectory("Tree", Path.Combine(Temp, "tree"), Path.Combine(Temp, "src"), true);
+            CompileTests.SaveDirectory("Top", Path.Combine(Temp, "top"), Path.Combine(Temp, "src"), false);
+            CompileTests.SaveFiles("Files", Path.Combine(Temp, "files"), new[] { Src("a.txt"), Src("sub/b.txt") });
+            File.WriteAllText(Path.Combine(Data, "Encrypt_log.txt"), "Password:secret" + Environment.NewLine);
+            CompileTests.SaveEncrypt("Lock", true, false, "", new[] { Src("sub/b.txt"), Src("a.txt") });
+
+            using (File.Open(Src("sub/b.txt"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                Assert.Contains("Failed", Service.StartExternally(0, "Tree", Data));
+                Assert.Contains("Failed", Service.StartExternally(1, "Files", Data));
+                Assert.Contains("Failed", Service.StartExternally(2, "Lock", Data));
+            }
+            using (File.Open(Src("a.txt"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                Assert.Contains("Failed", Service.StartExternally(0, "Top", Data));
+            }
+            Assert.Equal("alpha", File.ReadAllText(Path.Combine(Temp, "files", "a.txt")));
+            Assert.True(File.Exists(Src("a.txt.enc")));
         }
 
         [Fact]
@@ -66,6 +92,8 @@ namespace RALVERO.Tests
             Assert.False(Service.Check_Password(Data));
             File.WriteAllText(Path.Combine(Data, "Encrypt_log.txt"), "Password:secret" + Environment.NewLine);
             Assert.True(Service.Check_Password(Data));
+            // The check leaves the log free to be written again.
+            File.WriteAllText(Path.Combine(Data, "Encrypt_log.txt"), "Password:secret" + Environment.NewLine);
             string restored = Path.Combine(Temp, "restored");
             CompileTests.SaveEncrypt("Lock", true, false, "", new[] { Src("a.txt") });
             CompileTests.SaveEncrypt("Unlock", false, true, restored, new[] { Src("a.txt.enc") });
@@ -78,7 +106,7 @@ namespace RALVERO.Tests
             Assert.Equal("alpha", File.ReadAllText(Path.Combine(restored, "a.txt")));
         }
 
-        void SaveSourceSafe()
+        void SaveSourceSafe(string logon = null)
         {
             IBack plan = new Compile();
             plan.SSafeNameIdentifier = "SS";
@@ -86,6 +114,11 @@ namespace RALVERO.Tests
             plan.SSafeSourceDirectory = Path.Combine(Temp, "vss", "srcsafe.ini");
             plan.SSafeDestDirectory = Path.Combine(Temp, "ssbk");
             plan.SSafePassword = plan.SSafeUser = plan.SSafeUserPassword = "N/A";
+            if (logon != null)
+            {
+                plan.SSafeUser = logon;
+                plan.SSafeUserPassword = "pw";
+            }
             string status;
             Assert.True(plan.SaveSSafe(out status), status);
         }
@@ -101,6 +134,11 @@ namespace RALVERO.Tests
             string command = File.ReadAllText(Path.Combine(Data, "Backup.bat"));
             Assert.StartsWith("\"" + Temp + "/Program Files\\Microsoft Visual SourceSafe\\ssarc.exe\" -d- -s\"" + Temp + "/vss\" -l \"" + Temp + "/ssbk\\SourceSafe_BK_", command);
             Assert.True(Directory.Exists(Path.Combine(Temp, "ssbk")));
+
+            // A network logon, with the domain the machine reports, maps the drive first.
+            SaveSourceSafe("bob");
+            Service.StartExternally(3, "SS", Data);
+            Assert.Contains("\\bob /PERSISTENT:yes", File.ReadAllLines(Path.Combine(Data, "Backup.bat"))[0]);
         }
 
         [Fact]

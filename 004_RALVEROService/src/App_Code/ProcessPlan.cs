@@ -48,8 +48,7 @@ namespace RALVEROService.App_Code
             int ToRemove = 0;
 
             // pass_catcher is static and counts calls. The path-walk below treats the first call
-            // (value 1) differently, and it is reset to 0 only when the walk finishes without an
-            // exception. A failed run therefore leaves it above 1 for the next call.
+            // (value 1) differently, and it is reset to 0 when the walk ends, failed or not.
             pass_catcher++;
             // making sure Src and Dst are valid Strings
             // i.e for this content '"D:\Music\Eminem"' returns 'D:\Music\Eminem'
@@ -114,8 +113,8 @@ namespace RALVEROService.App_Code
                     files = Directory.GetFiles(out_Src);
                     foreach (string file in files)
                     {
-                        // Any non-access error on a file is swallowed here, so the file is skipped
-                        // and the folder still counts as "YES".
+                        // Any non-access error on a file is logged here and the file skipped, and
+                        // the run then counts as "NO".
                         try
                         {
                             if (overwrite)
@@ -168,6 +167,10 @@ namespace RALVEROService.App_Code
                         catch (Exception se)                        
                         {
                             string httexception = se.Message;                            
+                            fname = "NO";
+                            int iLen = appPath.LastIndexOf("\\");
+                            string ErrorPath = appPath.Substring(0, iLen);
+                            Util.WriteToFile(ErrorPath, fileName, httexception, out err_message);
                         }
                     }
 
@@ -216,11 +219,13 @@ namespace RALVEROService.App_Code
                     }
                 }
                 pass_catcher = 0;
-                fname = "YES";
+                if (fname != "NO")
+                    fname = "YES";
             }
             catch (Exception ex)
             {
                 fname = "NO";
+                pass_catcher = 0;
                 int iLen = appPath.LastIndexOf("\\");
                 string ErrorPath = appPath.Substring(0, iLen);
                 Util.WriteToFile(ErrorPath, fileName, ex.Message, out err_message);
@@ -316,8 +321,7 @@ namespace RALVEROService.App_Code
                     }
                     catch (Exception ex1)
                     {
-                        // Per-file failures are logged, but the "YES" set after the loop replaces
-                        // this "NO". The plan reports success unless setup before the loop fails.
+                        // Per-file failures are logged, and this "NO" stands after the loop.
                         FileType = "NO";
                         ///Log Exception in Log File.
                         iLen = appPath.LastIndexOf("\\");
@@ -326,7 +330,8 @@ namespace RALVEROService.App_Code
                     }
                 }
 
-                FileType = "YES";
+                if (FileType != "NO")
+                    FileType = "YES";
             }
             catch (Exception ex1)
             {
@@ -443,9 +448,9 @@ namespace RALVEROService.App_Code
                         Util.WriteToFile(ErrorPath, fileName, ex1.Message, out err_message);
                     }
                 }
-                // As in ProcessFiles, this overwrites any "NO" set for a single file, so only
-                // setup failures are reported.
-                processEnc = "YES";
+                // As in ProcessFiles, a "NO" set for a single file stands.
+                if (processEnc != "NO")
+                    processEnc = "YES";
             }
             catch (Exception ex1)
             {
@@ -993,14 +998,16 @@ namespace RALVEROService.App_Code
                 }
 
                 // Copy each subdirectory using recursion.
+                bool subDirsCopied = true;
                 foreach (DirectoryInfo diSourceSubDir in source.GetDirectories())
                 {
                     DirectoryInfo nextTargetSubDir =
                         target.CreateSubdirectory(diSourceSubDir.Name);
-                    CopyAll(diSourceSubDir, nextTargetSubDir, overWrite);
+                    if (!CopyAll(diSourceSubDir, nextTargetSubDir, overWrite))
+                        subDirsCopied = false;
                 }
 
-                success = true;
+                success = subDirsCopied;
             }
             catch (UnauthorizedAccessException exUAE)
             {
@@ -1057,7 +1064,7 @@ namespace RALVEROService.App_Code
                 output_str = srRead.ReadLine();
                 // The loop ends at the first blank line or at the first line containing
                 // "Password:". At end of file ReadLine returns null, and Contains throws
-                // NullReferenceException, which is caught below. The reader is never closed.
+                // NullReferenceException, which is caught below.
                 while (output_str != "")
                 {
                     if (output_str.Contains("Password:"))
@@ -1084,6 +1091,11 @@ namespace RALVEROService.App_Code
                 int iLen = appPath.LastIndexOf("\\");
                 string ErrorPath = appPath.Substring(0, iLen);
                 Util.WriteToFile(ErrorPath, fileName, ex.Message, out exp);
+            }
+            finally
+            {
+                if (srRead != null)
+                    srRead.Close();
             }
 
             return passwd;
@@ -1298,9 +1310,7 @@ namespace RALVEROService.App_Code
                     }
                     else
                     {
-                        // No space is written between the logon and "/PERSISTENT:yes", so the two
-                        // run together in the command.
-                        In_Param = "NET USE " + Batch_Escaped_Value(providerName) + " " + bat_UserPassword + " " + "/USER:" + Batch_Escaped_Value(domainName) + @"\" + bat_UserLogon + "/PERSISTENT:yes ";
+                        In_Param = "NET USE " + Batch_Escaped_Value(providerName) + " " + bat_UserPassword + " " + "/USER:" + Batch_Escaped_Value(domainName) + @"\" + bat_UserLogon + " /PERSISTENT:yes ";
                         sw.WriteLine(In_Param);
                         In_Param = "\"" + bat_Location + "\\ssarc.exe\" -d- -s\"" + bat_Src + "\" -l \"" + bat_Dst + "\\SourceSafe_BK_" + time_fm + ".ssa\" $/";
 
@@ -1338,8 +1348,8 @@ namespace RALVEROService.App_Code
                     }
                     else
                     {
-                        sw.WriteLine("NET USE " + Batch_Escaped_Value(providerName) + " " + bat_UserPassword + " /USER:" + Batch_Escaped_Value(domainName) + @"\" + bat_UserLogon + "/PERSISTENT:yes ");
-                        In_Param = "NET USE " + Batch_Escaped_Value(providerName) + " " + bat_UserPassword + " /USER:" + Batch_Escaped_Value(domainName) + @"\" + bat_UserLogon + "/PERSISTENT:yes ";
+                        sw.WriteLine("NET USE " + Batch_Escaped_Value(providerName) + " " + bat_UserPassword + " /USER:" + Batch_Escaped_Value(domainName) + @"\" + bat_UserLogon + " /PERSISTENT:yes ");
+                        In_Param = "NET USE " + Batch_Escaped_Value(providerName) + " " + bat_UserPassword + " /USER:" + Batch_Escaped_Value(domainName) + @"\" + bat_UserLogon + " /PERSISTENT:yes ";
 
                         sw.WriteLine("\"" + bat_Location + "\\ssarc.exe\" -d- -s\"" + bat_Src + "\" -l -y" + UserName + "," + bat_SSafePassword + " \"" + bat_Dst + "\\SourceSafe_BK_" + time_fm + ".ssa\" $/");
                         In_Param = "\"" + bat_Location + "\\ssarc.exe\" -d- -s\"" + bat_Src + "\" -l -y" + UserName + "," + bat_SSafePassword + " \"" + bat_Dst + "\\SourceSafe_BK_" + time_fm + ".ssa\" $/";
