@@ -576,9 +576,10 @@ namespace CompileData
             if (Util.DoesPathExist(0, strAp_Path, true))
             {
                 strAp_Path += m_strFileName;
+                bool blSaved = true;
                 if (Util.DoesPathExist(1, strAp_Path, true))
                 {
-                    Append_XML_Data(strAp_Path, m_DirNameIdentifier, m_DirSourceDirectory);
+                    blSaved = Append_XML_Data(strAp_Path, m_DirNameIdentifier, m_DirSourceDirectory);
                 }
                 else
                 {
@@ -619,20 +620,24 @@ namespace CompileData
                     catch (Exception ex)
                     {
                         string strSts = string.Empty;
-                        // A failure here leaves a partial or empty file behind. The next save
-                        // finds that file and takes the append path, where Load will throw if the
-                        // XML is incomplete.
                         Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
+                        blSaved = false;
                     }
                     finally
                     {
                         if (writer != null)
                             writer.Close();
                     }
+                    // A file the catch above left unfinished is removed, so the next save writes
+                    // it anew.
+                    if (!blSaved)
+                        File.Delete(strAp_Path);
                 }
-                // Success is reported even when the catch block above ran.
-                strStatus = "The Backup Plan \"" + m_DirNameIdentifier + "\" saved successfully.";
-            return true;
+                if (blSaved)
+                {
+                    strStatus = "The Backup Plan \"" + m_DirNameIdentifier + "\" saved successfully.";
+                    return true;
+                }
             }
             strStatus = "The Backup Plan \"" + m_DirNameIdentifier + "\" failed to save.";
             return false;
@@ -660,9 +665,10 @@ namespace CompileData
             if (Util.DoesPathExist(0, strAp_Path, true))
             {
                 strAp_Path += m_strFileName;
+                bool blSaved = true;
                 if (Util.DoesPathExist(1, strAp_Path, true))
                 {
-                    Append_XML_Data(strAp_Path, m_FileNameIdentifier, m_fileDirList);
+                    blSaved = Append_XML_Data(strAp_Path, m_FileNameIdentifier, m_fileDirList);
                 }
                 else
                 {
@@ -684,8 +690,8 @@ namespace CompileData
 
                         writer.WriteElementString("Description", m_FileDescrIdentifier);
                         writer.WriteStartElement("FileList");
-                        // A null m_fileDirList throws here and is caught below, leaving an
-                        // unfinished file.
+                        // A null m_fileDirList throws here and is caught below, and the
+                        // unfinished file is removed.
                         for (int i = 0; i < m_fileDirList.Count; i++)
                         {
                             writer.WriteElementString("Source", m_fileDirList[i].ToString());
@@ -704,15 +710,21 @@ namespace CompileData
                     {
                         string strSts = string.Empty;
                         Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
+                        blSaved = false;
                     }
                     finally
                     {
                         if (writer != null)
                             writer.Close();
                     }
+                    if (!blSaved)
+                        File.Delete(strAp_Path);
                 }
-                strStatus = "The Backup Plan \"" + m_FileNameIdentifier + "\" saved successfully.";
-                return true;
+                if (blSaved)
+                {
+                    strStatus = "The Backup Plan \"" + m_FileNameIdentifier + "\" saved successfully.";
+                    return true;
+                }
             }
             strStatus = "The Backup Plan \"" + m_FileNameIdentifier + "\" failed to save.";
             return false;
@@ -740,9 +752,10 @@ namespace CompileData
             if (Util.DoesPathExist(0, strAp_Path, true))
             {
                 strAp_Path += m_strFileName;
+                bool blSaved = true;
                 if (Util.DoesPathExist(1, strAp_Path, true))
                 {
-                    Append_XML_Data_OverLoad(strAp_Path, m_EncryNameIdentifier, m_EncryList);
+                    blSaved = Append_XML_Data_OverLoad(strAp_Path, m_EncryNameIdentifier, m_EncryList);
                 }
                 else
                 {
@@ -786,15 +799,21 @@ namespace CompileData
                     {
                         string strSts = string.Empty;
                         Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
+                        blSaved = false;
                     }
                     finally
                     {
                         if (writer != null)
                             writer.Close();
                     }
+                    if (!blSaved)
+                        File.Delete(strAp_Path);
                 }
-                strStatus = "The Backup Plan \"" + m_EncryNameIdentifier + "\" saved successfully.";
-                return true;
+                if (blSaved)
+                {
+                    strStatus = "The Backup Plan \"" + m_EncryNameIdentifier + "\" saved successfully.";
+                    return true;
+                }
             }
             strStatus = "The Backup Plan \"" + m_EncryNameIdentifier + "\" failed to save.";
             return false;
@@ -823,9 +842,10 @@ namespace CompileData
             if (Util.DoesPathExist(0, strAp_Path, true))
             {
                 strAp_Path += m_strFileName;
+                bool blSaved = true;
                 if (Util.DoesPathExist(1, strAp_Path, true))
                 {
-                    Append_XML_Data_OverLoad(strAp_Path, m_SSafeNameIdentifier, m_SSafeSourceDirectory);
+                    blSaved = Append_XML_Data_OverLoad(strAp_Path, m_SSafeNameIdentifier, m_SSafeSourceDirectory);
                 }
                 else
                 {
@@ -865,15 +885,21 @@ namespace CompileData
                     {
                         string strSts = string.Empty;
                         Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
+                        blSaved = false;
                     }
                     finally
                     {
                         if (writer != null)
                             writer.Close();
                     }
+                    if (!blSaved)
+                        File.Delete(strAp_Path);
                 }
-                strStatus = "The Backup Plan \"" + m_SSafeNameIdentifier + "\" saved successfully.";
-                return true;
+                if (blSaved)
+                {
+                    strStatus = "The Backup Plan \"" + m_SSafeNameIdentifier + "\" saved successfully.";
+                    return true;
+                }
             }
             strStatus = "The Backup Plan \"" + m_SSafeNameIdentifier + "\" failed to save.";
             return false;
@@ -924,9 +950,10 @@ namespace CompileData
             if (Util.DoesPathExist(0, strAp_Path, true))
             {
                 strAp_Path += m_strFileName;
+                bool blSaved = true;
                 if (Util.DoesPathExist(1, strAp_Path, true))
                 {
-                    Append_Schedule_Data(strAp_Path);
+                    blSaved = Append_Schedule_Data(strAp_Path);
                 }
                 else
                 {
@@ -968,12 +995,15 @@ namespace CompileData
                     {
                         string strSts = string.Empty;
                         Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
+                        blSaved = false;
                     }
                     finally
                     {
                         if (writer != null)
                             writer.Close();
                     }
+                    if (!blSaved)
+                        File.Delete(strAp_Path);
                 }
 
                 // CheckForKey and CreateKey make sure HKCU\Software\GARLATIX exists before
@@ -985,8 +1015,11 @@ namespace CompileData
 
                 // The registry is written after the XML, whether or not the XML write succeeded.
                 Add_New_Schedule(strRegPath);
-                strStatus = "Scheduling for the Backup Plan \"" + m_ScheduleName + "\" saved successfully.";
-                return true;
+                if (blSaved)
+                {
+                    strStatus = "Scheduling for the Backup Plan \"" + m_ScheduleName + "\" saved successfully.";
+                    return true;
+                }
             }
             strStatus = "Scheduling for the Backup Plan \"" + m_ScheduleName + "\" failed to save.";
             return false;
@@ -1210,8 +1243,8 @@ namespace CompileData
             {
                 string strSts = string.Empty;
                 Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
+                return false;
             }
-            // Returns true even when the catch block ran.
             return true;
         }
 
@@ -1373,6 +1406,7 @@ namespace CompileData
             {
                 string strSts = string.Empty;
                 Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
+                return false;
             }
             return true;
         }
@@ -1589,6 +1623,7 @@ namespace CompileData
             {
                 string strSts = string.Empty;
                 Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
+                return false;
             }
             return true;
         }
@@ -1768,6 +1803,7 @@ namespace CompileData
             {
                 string strSts = string.Empty;
                 Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
+                return false;
             }
             return true;
         }
@@ -1932,22 +1968,24 @@ namespace CompileData
             {
                 string strSts = string.Empty;
                 Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
+                return false;
             }
-            // Returns true even when the catch block ran.
             return true;
         }
 
         /// <summary>
-        /// Reports whether HKCU\Software\GARLATIX exists. Both keys are opened read-only and only
-        /// checked.
+        /// Reports whether HKCU\Software\GARLATIX exists. Both keys are opened read-only, checked
+        /// and closed.
         /// </summary>
         public bool CheckForKey()
         {
             //HKEY_CURRENT_USER\Software\GARLATIX
-            RegistryKey reg = Registry.CurrentUser.OpenSubKey(_base, false).OpenSubKey(_path, false);
+            RegistryKey software = Registry.CurrentUser.OpenSubKey(_base, false);
+            RegistryKey reg = software.OpenSubKey(_path, false);
+            software.Close();
 
             // reg is null when Software exists but GARLATIX does not. If Software itself were
-            // missing, the chained call above would throw instead.
+            // missing, the call above would throw instead.
             if (reg == null)
             {
                 return false;
@@ -1959,11 +1997,12 @@ namespace CompileData
 
         /// <summary>
         /// CreateSubKey opens the key if it already exists, so calling this twice is harmless. The
-        /// key is stored in the field and left open.
+        /// key is stored in the field and closed.
         /// </summary>
         public void CreateKey()
         {
             key = Registry.CurrentUser.CreateSubKey(@"Software\GARLATIX");
+            key.Close();
         }
 
         /// <summary>
@@ -1979,12 +2018,12 @@ namespace CompileData
                 RegistryKey reg = Registry.CurrentUser.OpenSubKey(_base, true).OpenSubKey(_path, true).OpenSubKey(Convert.ToString(m_ScheduleType), true);
 
                 // If the type key is missing, OpenSubKey returns null and CreateSubKey builds it
-                // from the full path, for example "Software\GARLATIX\2". The created key is not
-                // closed because reg is reassigned next.
+                // from the full path, for example "Software\GARLATIX\2", and closes it at once,
+                // because it is reopened next.
                 if (reg == null)
                 {
                     //      Software\GARLATIX\BackupType
-                    reg = Registry.CurrentUser.CreateSubKey(_base_path + Convert.ToString(m_ScheduleType));
+                    Registry.CurrentUser.CreateSubKey(_base_path + Convert.ToString(m_ScheduleType)).Close();
                 }
                 else { reg.Close(); }
 
@@ -1996,7 +2035,7 @@ namespace CompileData
                 {
                     // A backslash in ScheduleName makes CreateSubKey build nested keys, so the
                     // reopen on the next line, which uses a single name, would return null.
-                    reg = Registry.CurrentUser.CreateSubKey(_base_path + Convert.ToString(m_ScheduleType) + "\\" + m_ScheduleName);
+                    Registry.CurrentUser.CreateSubKey(_base_path + Convert.ToString(m_ScheduleType) + "\\" + m_ScheduleName).Close();
                     reg = Registry.CurrentUser.OpenSubKey(_base, true).OpenSubKey(_path, true).OpenSubKey(Convert.ToString(m_ScheduleType), true).OpenSubKey(Convert.ToString(m_ScheduleName), true);
                 }
 

@@ -135,6 +135,26 @@ namespace RALVERO.Tests
             Assert.Equal(new[] { "/a/4.txt" }, Sources("Encrypt.xml", "Enc1"));
         }
 
+        [Fact]
+        public void A_plan_that_cannot_be_written_fails_to_save_and_leaves_no_unfinished_file()
+        {
+            IBack plan = new Compile();
+            plan.FileNameIdentifier = "Files1";
+            string status;
+            // No file list: the new file cannot be finished.
+            Assert.False(plan.SaveFile(out status));
+            Assert.Contains("failed to save", status);
+            Assert.False(File.Exists(Path.Combine(Data, "Files.xml")));
+            SaveFiles("Files1", "/a/1.txt");
+
+            // A plan file that is not whole XML cannot take the plan.
+            File.WriteAllText(Path.Combine(Data, "Directory.xml"), "<Directory><BackupName ID=\"Dir0\">");
+            IBack dir = new Compile();
+            dir.DirNameIdentifier = "Dir1";
+            Assert.False(dir.SaveDirectory(out status));
+            Assert.Contains("failed to save", status);
+        }
+
         internal static IBack Schedule(int type, string name)
         {
             IBack schedule = new Compile();
