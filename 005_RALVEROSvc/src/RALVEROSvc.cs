@@ -80,6 +80,16 @@ namespace RALVEROSvc
             this.timer.Enabled = false;
         }
 
+        protected override void OnPause()
+        {
+            this.timer.Enabled = false;
+        }
+
+        protected override void OnContinue()
+        {
+            this.timer.Enabled = true;
+        }
+
         /// <summary>
         /// Walks the four schedule kinds in turn. For each kind it loads the schedule file and that
         /// kind's data file, then runs each active plan whose time window matches now. Every
@@ -330,10 +340,11 @@ namespace RALVEROSvc
                                     Utilities.Util.WriteToFile(clsParentData.Exe_Path + @"\Data", strErrorFile, ex.Message, out strErrorLog);
                                 }
                              
-                                // With no last run, dtLast_Run_Time is MinValue and the difference
-                                // is hugely negative, so a plan that has never run passes the date
-                                // check.
-                                tsDiff_Time = (dtLast_Run_Time.Subtract(dtNow));
+                                // Dates only: a plan last run on an earlier day passes, whatever
+                                // the time of that run. With no last run, dtLast_Run_Time is
+                                // MinValue and the difference is hugely negative, so a plan that
+                                // has never run passes the date check.
+                                tsDiff_Time = (dtLast_Run_Time.Date.Subtract(dtNow.Date));
 
                                 // End:: Check Running Date of a Plan.
                                 // Start:: Check if the plan has passed the current date or is the current date = to the dtLast_Run_Time date.

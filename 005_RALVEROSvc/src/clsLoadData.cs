@@ -55,8 +55,8 @@ namespace RALVEROSvc
 
         /// <summary>
         /// Sets the Last_Run child text on every top-level BackupName element whose ID attribute
-        /// matches. It always returns true, and load or save errors are swallowed. Plans with no
-        /// Last_Run child are left unchanged, so the file must already contain that element.
+        /// matches. A load or save error returns false. Plans with no Last_Run child are left
+        /// unchanged, so the file must already contain that element.
         /// </summary>
         public bool Append_Last_Run(string fileName, string bkPlan_Name, string strLast_Run)
         {
@@ -113,7 +113,7 @@ namespace RALVEROSvc
             }
             catch
             {
-
+                return false;
             }
             return true;
         }

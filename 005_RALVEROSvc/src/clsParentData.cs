@@ -376,6 +376,10 @@ namespace RALVEROSvc
             {
                     string strError = ex.Message;
             }
+            catch (IOException ex)
+            {
+                    string strError = ex.Message;
+            }
         }
  
         /// <summary>
@@ -422,6 +426,10 @@ namespace RALVEROSvc
                 }
             }
             catch (UnauthorizedAccessException ex)
+            {
+                strError_Message = ex.Message;
+            }
+            catch (IOException ex)
             {
                 strError_Message = ex.Message;
             }

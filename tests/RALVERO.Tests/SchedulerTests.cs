@@ -62,7 +62,8 @@ namespace RALVERO.Tests
             clsLoadData load = new clsLoadData();
 
             DataRow row = load.Load_XML_File(Path.Combine(Data, "Dir_Schedule.xml")).Rows[0];
-            load.Append_Last_Run(Path.Combine(Data, "Directory.xml"), "Dir1", "Monday, 14 December 2026 10:30:00");
+            Assert.True(load.Append_Last_Run(Path.Combine(Data, "Directory.xml"), "Dir1", "Monday, 14 December 2026 10:30:00"));
+            Assert.False(load.Append_Last_Run(Path.Combine(Data, "Files.xml"), "Dir1", "Monday, 14 December 2026 10:30:00"));
 
             Assert.Equal(new object[] { "Weekly", "12/14/2026", "10:30", "False", "True" }, row.ItemArray.Take(5));
             Assert.Equal("Dir1", row[11]);
@@ -116,12 +117,16 @@ namespace RALVERO.Tests
             File.WriteAllText(Path.Combine(source, "a.txt"), "alpha");
             DateTime now = DateTime.Now;
             DayOfWeek today = now.DayOfWeek, tomorrow = now.AddDays(1).DayOfWeek;
-            var plans = new[] { "Daily", "OnceDue", "OnceLater", "OtherDay", "Disabled" };
+            var plans = new[] { "Daily", "OnceDue", "OnceLater", "OtherDay", "Disabled", "RanYesterday" };
             foreach (string plan in plans)
             {
                 CompileTests.SaveDirectory(plan, Path.Combine(home, plan), source);
             }
             Schedule("Daily", "Daily", now.AddMinutes(-1), true, Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>().ToArray());
+            // Run late in the evening yesterday: less than a day ago, but on an earlier day.
+            Schedule("RanYesterday", "Daily", now.AddMinutes(-1), true, Enum.GetValues(typeof(DayOfWeek)).Cast<DayOfWeek>().ToArray());
+            DateTime lateYesterday = now.Date.AddSeconds(-1);
+            new clsLoadData().Append_Last_Run(Path.Combine(Data, "Directory.xml"), "RanYesterday", lateYesterday.ToLongDateString() + " " + lateYesterday.ToLongTimeString());
             Schedule("OnceDue", "One Time", now.AddMinutes(-1), true);
             Schedule("OnceLater", "One Time", now.AddMinutes(2), true);
             Schedule("OtherDay", "Weekly", now.AddMinutes(-1), true, tomorrow);
@@ -131,7 +136,7 @@ namespace RALVERO.Tests
             tick();
 
             Assert.Equal(install, clsParentData.Exe_Path);
-            Assert.Equal(new[] { true, true, false, false, false }, plans.Select(p => Directory.Exists(Path.Combine(home, p))));
+            Assert.Equal(new[] { true, true, false, false, false, true }, plans.Select(p => Directory.Exists(Path.Combine(home, p))));
             var lastRun = XDocument.Load(Path.Combine(install, "Data", "Directory.xml")).Root.Elements().ToDictionary(e => (string)e.Attribute("ID"), e => e.Element("Last_Run").Value);
             Assert.NotEqual("", lastRun["Daily"]);
             Assert.Equal("", lastRun["OtherDay"]);
