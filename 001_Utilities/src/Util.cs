@@ -220,10 +220,13 @@ namespace Utilities
                     sw_Run = File.AppendText(appPath + "\\" + strFileName);
                 }
 
+                // The text first, then each entry of the list.
+                sw_Run.WriteLine(Environment.NewLine);
+                sw_Run.WriteLine(strText);
                 for (int i = 0; i < strList.Count; i++)
                 {
                     sw_Run.WriteLine(Environment.NewLine);
-                    sw_Run.WriteLine(strText);
+                    sw_Run.WriteLine(strList[i].ToString());
                 }
 
                 sw_Run.Close();
@@ -396,9 +399,14 @@ namespace Utilities
             {
                 string error = string.Empty;
                 DriveInfo[] allDrives = System.IO.DriveInfo.GetDrives();
+                // A path found by an earlier search must not stop this one.
+                foundPath = string.Empty;
          
                 for (int drive = 0; drive < allDrives.Length; drive++)
                 {
+                    // A drive with no medium, such as an empty optical drive, is passed over.
+                    if (!allDrives[drive].IsReady)
+                        continue;
                     DirectoryInfo dirInfo = new DirectoryInfo(allDrives[drive].ToString());
 
                     foreach (DirectoryInfo subDir in dirInfo.GetDirectories())
@@ -433,9 +441,12 @@ namespace Utilities
             {
                 string error = string.Empty;
                 allDrives = System.IO.DriveInfo.GetDrives();
+                foundPath = string.Empty;
 
                 for (x = 0; x < allDrives.Length; x++)
                 {
+                    if (!allDrives[x].IsReady)
+                        continue;
                     DirectoryInfo dirInfo = new DirectoryInfo(allDrives[x].ToString());
 
                     foreach (DirectoryInfo subDir in dirInfo.GetDirectories())

@@ -32,6 +32,8 @@ namespace RALVERO.Tests
 
             Assert.True(Util.WriteToFile(folder, "list.txt", new List<string> { "a", "b" }, out error));
             Assert.Equal(new[] { "", "", "a", "", "", "b" }, File.ReadAllLines(Path.Combine(folder, "list.txt")));
+            Assert.True(Util.WriteToFile(folder, "list.txt", new List<string> { "c", "d" }, "added", out error));
+            Assert.Equal(new[] { "", "", "a", "", "", "b", "", "", "added", "", "", "c", "", "", "d" }, File.ReadAllLines(Path.Combine(folder, "list.txt")));
 
             Assert.Equal("The Error Log has been cleared.", Util.ClearFile(folder, "log.txt", out error));
             Assert.Equal("The Error Log does not exist.", Util.ClearFile(folder, "log.txt", out error));
