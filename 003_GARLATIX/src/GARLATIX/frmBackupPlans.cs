@@ -539,6 +539,12 @@ namespace GARLATIX
                             trd_2.Name = "Encrypt";
                             trd_2.Start();
                         }
+                        else
+                        {
+                            // No run: the timer and the position set by btnRun_Click are let go.
+                            encry_Timer.Enabled = false;
+                            run_indx_2 = -1;
+                        }
                         break;
                     case 3: // File SourceSafe
                         btnPauseDir.Enabled = true;
@@ -592,10 +598,10 @@ namespace GARLATIX
                             if (trd_0.IsAlive)
                             {
                                 // When the user switches back to a running type, the shared pause
-                                // button gets its caption back. A plain Background state means the
-                                // thread is running, so the button offers to pause it. Any other
-                                // live state offers resume.
-                                if (trd_0.ThreadState != ThreadState.Background)
+                                // button gets its caption back. A thread with no suspension set or
+                                // requested is running, even while it waits, so the button offers
+                                // to pause it. A suspended one offers resume.
+                                if ((trd_0.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                                 {
                                     btnPauseDir.Text = "Resume Process";
                                 }
@@ -653,7 +659,7 @@ namespace GARLATIX
                         {
                             if (trd_1.IsAlive)
                             {
-                                if (trd_1.ThreadState != ThreadState.Background)
+                                if ((trd_1.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                                 {
                                     btnPauseDir.Text = "Resume Process";
                                 }
@@ -707,7 +713,7 @@ namespace GARLATIX
                         {
                             if (trd_2.IsAlive)
                             {
-                                if (trd_2.ThreadState != ThreadState.Background)
+                                if ((trd_2.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                                 {
                                     btnPauseDir.Text = "Resume Process";
                                 }
@@ -761,7 +767,7 @@ namespace GARLATIX
                         {
                             if (trd_3.IsAlive)
                             {
-                                if (trd_3.ThreadState != ThreadState.Background)
+                                if ((trd_3.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) != 0)
                                 {
                                     btnPauseDir.Text = "Resume Process";
                                 }
@@ -785,6 +791,7 @@ namespace GARLATIX
                                 generalProgress.Style = ProgressBarStyle.Continuous;
                                 ssafe_Timer.Enabled = false;
                                 btnRun.Enabled = true;
+                                run_indx_3 = -1;
                                 btnPauseDir.Enabled = false;
                                 btnTerminateDir.Enabled = false;
                                 btnEdit.Enabled = true;
@@ -838,11 +845,10 @@ namespace GARLATIX
                 switch (p_Type)
                 {
                     case 0: // Directory Backup
-                        // The state equals exactly Background only while the thread is neither
-                        // suspended, sleeping nor waiting, and only then is it paused. Any
-                        // combined state, such as Background with Suspended, takes the resume
-                        // branch.
-                        if (trd_0.ThreadState == ThreadState.Background)
+                        // A thread with no suspension set or requested is paused, even while it
+                        // sleeps or waits. A suspended one, such as Background with Suspended,
+                        // takes the resume branch.
+                        if ((trd_0.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0)
                         {
                             directory_Timer.Enabled = false;
                             trd_0.Suspend();
@@ -865,9 +871,9 @@ namespace GARLATIX
                         }
                         break;
                     case 1: // File Backup
-                        // This is the same exact-Background test used for the Directory thread,
+                        // This is the same suspension test used for the Directory thread,
                         // applied to the File thread.
-                        if (trd_1.ThreadState == ThreadState.Background)
+                        if ((trd_1.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0)
                         {
                             file_Timer.Enabled = false;
                             trd_1.Suspend();
@@ -887,9 +893,9 @@ namespace GARLATIX
                         }
                         break;
                     case 2: // File Encryption
-                        // This is the same exact-Background test used for the Directory thread,
+                        // This is the same suspension test used for the Directory thread,
                         // applied to the Encrypt thread.
-                        if (trd_2.ThreadState == ThreadState.Background)
+                        if ((trd_2.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0)
                         {
                             encry_Timer.Enabled = false;
                             trd_2.Suspend();
@@ -909,9 +915,9 @@ namespace GARLATIX
                         }
                         break;
                     case 3: //  File SourceSafe
-                        // This is the same exact-Background test used for the Directory thread,
+                        // This is the same suspension test used for the Directory thread,
                         // applied to the SourceSafe thread.
-                        if (trd_3.ThreadState == ThreadState.Background)
+                        if ((trd_3.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0)
                         {
                             ssafe_Timer.Enabled = false;
                             trd_3.Suspend();
@@ -1233,8 +1239,8 @@ namespace GARLATIX
 
         /// <summary>
         /// This is static so other forms can ask whether any plan is running without holding this
-        /// form. A slot is non-null only after a timer tick has seen its thread alive while that
-        /// type was shown in the combo box. The first non-null slot returns true.
+        /// form. A slot is non-null while the last timer tick for its type saw its thread alive,
+        /// whichever type the combo box shows. The first non-null slot returns true.
         /// </summary>
         public static bool CheckAllThreads()
         {
@@ -1370,12 +1376,11 @@ namespace GARLATIX
                                 try
                                 {
                                     // ThreadState is a flags enum, so its text joins the set flags
-                                    // with ", ". A background thread that has been suspended reads
-                                    // "Background, Suspended". If an abort is already pending on
-                                    // that suspended thread, it reads "Background, Suspended,
-                                    // Aborted". Any other text goes to the plain Abort branch
-                                    // below.
-                                    if (stateName == "Background, Suspended")
+                                    // with ", ". A background thread that has been suspended, or
+                                    // asked to be while it waits, has "Suspend" in that text, as in
+                                    // "Background, Suspended". Any other text goes to the plain
+                                    // Abort branch below.
+                                    if (stateName.Contains("Suspend"))
                                     {
                                         // The thread is resumed before Abort so the abort is not
                                         // raised against a suspended thread. End_Process_Reset
@@ -1420,7 +1425,7 @@ namespace GARLATIX
                                 //
                                 try
                                 {
-                                    if (stateName == "Background, Suspended")
+                                    if (stateName.Contains("Suspend"))
                                     {
                                         trd_1.Resume();
                                         trd_1.Abort();
@@ -1460,7 +1465,7 @@ namespace GARLATIX
                                 //
                                 try
                                 {
-                                    if (stateName == "Background, Suspended")
+                                    if (stateName.Contains("Suspend"))
                                     {
                                         trd_2.Resume();
                                         trd_2.Abort();
@@ -1500,7 +1505,7 @@ namespace GARLATIX
                                 //
                                 try
                                 {
-                                    if (stateName == "Background, Suspended")
+                                    if (stateName.Contains("Suspend"))
                                     {
                                         trd_3.Resume();
                                         trd_3.Abort();
@@ -1691,21 +1696,22 @@ namespace GARLATIX
 
         #region Timer Event Handlers
         /// <summary>
-        /// Each tick acts only while the SourceSafe type is shown. Otherwise the timer keeps
-        /// ticking without touching the controls that other types share.
+        /// Each tick keeps the static slot in step with its thread. It acts on the controls only
+        /// while the SourceSafe type is shown; otherwise the timer keeps ticking without touching
+        /// the controls that other types share.
         /// </summary>
         private void ssafe_Timer_Tick(object sender, EventArgs e)
         {
             try
             {
+                trd_3_sta = (trd_3 != null && trd_3.IsAlive) ? trd_3 : null;
                 if (cmbExistingPlans.SelectedIndex == 3)
                 {
                     if (trd_3 != null)
                     {
                         if (trd_3.IsAlive)
                         {
-                            // The static slot is filled only while the thread is alive and its
-                            // type is displayed. CheckAllThreads reads this slot.
+                            // CheckAllThreads reads this slot.
                             trd_3_sta = trd_3;
                             lblStatus.Text = "Status:  SourceSafe Process Running . . .";
                             generalProgress.Style = ProgressBarStyle.Marquee;
@@ -1762,6 +1768,7 @@ namespace GARLATIX
         {
             try
             {
+                trd_0_sta = (trd_0 != null && trd_0.IsAlive) ? trd_0 : null;
                 if (cmbExistingPlans.SelectedIndex == 0)
                 {
                     if (trd_0 != null)
@@ -1818,6 +1825,7 @@ namespace GARLATIX
         {
             try
             {
+                trd_1_sta = (trd_1 != null && trd_1.IsAlive) ? trd_1 : null;
                 if (cmbExistingPlans.SelectedIndex == 1)
                 {
                     if (trd_1 != null)
@@ -1874,6 +1882,7 @@ namespace GARLATIX
         {
             try
             {
+                trd_2_sta = (trd_2 != null && trd_2.IsAlive) ? trd_2 : null;
                 if (cmbExistingPlans.SelectedIndex == 2)
                 {
                     if (trd_2 != null)

@@ -1081,12 +1081,11 @@ namespace GARLATIX
                                 break;
                             }
 
-                            // Encrypt mode rejects any path that contains ".enc", and Decrypt mode
-                            // requires it. The test is a substring match anywhere in the path, not
-                            // only at the end.
+                            // Encrypt mode rejects a path that ends in ".enc", and Decrypt mode
+                            // requires it.
                             if (rdoEncrypt.Checked == true)
                             {
-                                if (fileEncryList[intX].ToString().Contains(".enc"))
+                                if (fileEncryList[intX].ToString().EndsWith(".enc"))
                                 {
                                     sError = "One of the selected files" + Environment.NewLine +
                                         "is Already marked as 'Encrypted'" + Environment.NewLine +
@@ -1099,7 +1098,7 @@ namespace GARLATIX
                             }
                             else
                             {
-                                if (!fileEncryList[intX].ToString().Contains(".enc"))
+                                if (!fileEncryList[intX].ToString().EndsWith(".enc"))
                                 {
                                     sError = "One of the selected files" + Environment.NewLine +
                                         "is Not marked as 'Encrypted'" + Environment.NewLine +
@@ -2113,9 +2112,8 @@ namespace GARLATIX
                 }
                 catch (Exception Ex)
                 {
-                    // The fallback text comes from folderBrowserDialog2, not from the dialog just
-                    // shown.
-                    txtInstallDrive.Text = folderBrowserDialog2.SelectedPath.ToString();
+                    // The fallback text is the whole folder chosen.
+                    txtInstallDrive.Text = folderBrowserDialog1.SelectedPath.ToString();
 
                     string strError;
                     strError = string.Empty;
@@ -2491,15 +2489,15 @@ namespace GARLATIX
         #region Pause Buttons
 
         /// <summary>
-        /// Toggles pause. Only an exact ThreadState of Background counts as running and gets
-        /// suspended; any other combined state takes the Resume branch. The timer is stopped while
-        /// paused so it does not overwrite the "Paused" status.
+        /// Toggles pause. A thread with no suspension set or requested counts as running and gets
+        /// suspended, even while it waits or sleeps; a suspended one takes the Resume branch. The
+        /// timer is stopped while paused so it does not overwrite the "Paused" status.
         /// </summary>
         private void btnPauseDir_Click(object sender, EventArgs e)
         {
             if (trd_0 != null && trd_0.IsAlive == true)
             {
-                if (trd_0.ThreadState == ThreadState.Background)
+                if ((trd_0.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0)
                 {
                     directory_Timer.Enabled = false;
                     trd_0.Suspend();
@@ -2529,7 +2527,7 @@ namespace GARLATIX
         {
             if (trd_1 != null && trd_1.IsAlive == true)
             {
-                if (trd_1.ThreadState == ThreadState.Background)
+                if ((trd_1.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0)
                 {
                     file_Timer.Enabled = false;
                     trd_1.Suspend();
@@ -2557,7 +2555,7 @@ namespace GARLATIX
         {
             if (trd_2 != null && trd_2.IsAlive == true)
             {
-                if (trd_2.ThreadState == ThreadState.Background)
+                if ((trd_2.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0)
                 {
                     encry_Timer.Enabled = false;
                     trd_2.Suspend();
@@ -2585,7 +2583,7 @@ namespace GARLATIX
         {
             if (trd_3 != null && trd_3.IsAlive == true)
             {
-                if (trd_3.ThreadState == ThreadState.Background)
+                if ((trd_3.ThreadState & (ThreadState.Suspended | ThreadState.SuspendRequested)) == 0)
                 {
                     ssafe_Timer.Enabled = false;
                     trd_3.Suspend();
@@ -2612,8 +2610,9 @@ namespace GARLATIX
 
         /// <summary>
         /// A suspended thread is resumed before Abort, because Abort on a suspended thread throws
-        /// ThreadStateException. The state is compared as the enum's flag text "Background,
-        /// Suspended". The timer sees the dead thread on its next tick and resets the controls.
+        /// ThreadStateException. The state's flag text is searched for "Suspend", which also finds
+        /// a thread suspended, or asked to be, while it waits. The timer, started again in case a
+        /// pause stopped it, sees the dead thread on its next tick and resets the controls.
         /// </summary>
         private void btnTerminateDir_Click(object sender, EventArgs e)
         {
@@ -2623,7 +2622,7 @@ namespace GARLATIX
 
                 try
                 {
-                    if (strT == "Background, Suspended")
+                    if (strT.Contains("Suspend"))
                     {
                         trd_0.Resume();
                         trd_0.Abort();
@@ -2641,6 +2640,7 @@ namespace GARLATIX
                     MessageBox.Show(Ex.Message, "An Error has occurred", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 
                 }
+                directory_Timer.Enabled = true;
             }
 
         }
@@ -2656,7 +2656,7 @@ namespace GARLATIX
 
                 try
                 {
-                    if (strT == "Background, Suspended")
+                    if (strT.Contains("Suspend"))
                     {
                         trd_1.Resume();
                         trd_1.Abort();
@@ -2674,6 +2674,7 @@ namespace GARLATIX
                     MessageBox.Show(Ex.Message, "An Error has occurred", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 
                 }
+                file_Timer.Enabled = true;
             }
 
         }
@@ -2689,7 +2690,7 @@ namespace GARLATIX
 
                 try
                 {
-                    if (strT == "Background, Suspended")
+                    if (strT.Contains("Suspend"))
                     {
                         trd_2.Resume();
                         trd_2.Abort();
@@ -2707,6 +2708,7 @@ namespace GARLATIX
                     MessageBox.Show(Ex.Message, "An Error has occurred", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 
                 }
+                encry_Timer.Enabled = true;
             }
 
         }
@@ -2722,7 +2724,7 @@ namespace GARLATIX
 
                 try
                 {
-                    if (strT == "Background, Suspended")
+                    if (strT.Contains("Suspend"))
                     {
                         trd_3.Resume();
                         trd_3.Abort();
@@ -2740,6 +2742,7 @@ namespace GARLATIX
                     MessageBox.Show(Ex.Message, "An Error has occurred", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 
                 }
+                ssafe_Timer.Enabled = true;
             }
 
         }

@@ -191,6 +191,7 @@ namespace GARLATIX
                 catch
                 {
                 }
+                objReader1.Close();
             }
             pword = tword;
             return bFound;
