@@ -94,7 +94,8 @@ namespace RALVERO.Tests
 
             Task first = Task.Run(tick);
             for (int wait = 0; wait < 100 && !Directory.Exists(slowCopy); wait++) await Task.Delay(100);
-            await Task.Delay(500);
+            // Time for the run to reach the pipe, on a busy machine too.
+            await Task.Delay(1500);
             // A second run of Slow would copy this file, which does not wait.
             File.Move(pipe, held);
             File.WriteAllText(pipe, "second run");
