@@ -95,7 +95,7 @@ namespace Utilities
 
         #region File\Directory Rights
 
-        static int x = 0;
+        static int drive = 0;
 
         #endregion
 
@@ -393,7 +393,7 @@ namespace Utilities
         #region Logical Drive
 
         // Get Network & Removable Drives
-        public static void Find_File_Path(string strFileName_1)
+        public static void Find_File_Path(string strFileName)
         {
             try
             {
@@ -413,7 +413,7 @@ namespace Utilities
                     {
                         if (!subDir.Attributes.ToString().Contains("System"))
                         {
-                            Process_Directories(strFileName_1, subDir);
+                            Process_Directories(strFileName, subDir);
 
                             if (error != "")
                             {
@@ -435,7 +435,7 @@ namespace Utilities
             }
         }
 
-        public static void Find_Drive(string strFileName_1)
+        public static void Find_Drive(string strFileName)
         {
             try
             {
@@ -443,17 +443,17 @@ namespace Utilities
                 allDrives = System.IO.DriveInfo.GetDrives();
                 foundPath = string.Empty;
 
-                for (x = 0; x < allDrives.Length; x++)
+                for (drive = 0; drive < allDrives.Length; drive++)
                 {
-                    if (!allDrives[x].IsReady)
+                    if (!allDrives[drive].IsReady)
                         continue;
-                    DirectoryInfo dirInfo = new DirectoryInfo(allDrives[x].ToString());
+                    DirectoryInfo dirInfo = new DirectoryInfo(allDrives[drive].ToString());
 
                     foreach (DirectoryInfo subDir in dirInfo.GetDirectories())
                     {
                         if (!subDir.Attributes.ToString().Contains("System"))
                         {
-                            Process_Directories_SS(strFileName_1, subDir);
+                            Process_Directories_SS(strFileName, subDir);
 
                             if (error != "")
                             {
@@ -472,7 +472,7 @@ namespace Utilities
             }
         }
 
-        static private void Process_Directories(string strFileName_1, DirectoryInfo source)
+        static private void Process_Directories(string strFileName, DirectoryInfo source)
         {
             string strError = string.Empty;
 
@@ -480,9 +480,9 @@ namespace Utilities
             {
                 foreach (FileInfo file in source.GetFiles())
                 {
-                    if (strFileName_1 == file.Name.ToString())
+                    if (strFileName == file.Name)
                     {
-                        foundPath = file.FullName.ToString();
+                        foundPath = file.FullName;
                         int next = foundPath.LastIndexOf(Path.DirectorySeparatorChar);
 
                         foundPath = foundPath.Substring(0, next);
@@ -501,7 +501,7 @@ namespace Utilities
                         {
                             if (subDir.Name.Contains("Syrevik") || subDir.Name == "RALVERO SAFE" || subDir.Name == "Data")
                             {
-                                Process_Directories(strFileName_1, subDir);
+                                Process_Directories(strFileName, subDir);
                             }
                         }
                     }
@@ -518,7 +518,7 @@ namespace Utilities
 
         static DriveInfo[] allDrives;
 
-        static private void Process_Directories_SS(string strFileName_1, DirectoryInfo source)
+        static private void Process_Directories_SS(string strFileName, DirectoryInfo source)
         {
             string strError = string.Empty;
 
@@ -526,9 +526,9 @@ namespace Utilities
             {
                 foreach (FileInfo file in source.GetFiles())
                 {
-                    if (strFileName_1 == file.Name.ToString())
+                    if (strFileName == file.Name)
                     {
-                        foundPath = file.FullName.ToString();
+                        foundPath = file.FullName;
                         int next = foundPath.IndexOf(Path.DirectorySeparatorChar);
                         foundPath = foundPath.Substring(0, next);
                         
@@ -544,7 +544,7 @@ namespace Utilities
                     {
                         if (!subDir.Attributes.ToString().Contains("System"))
                         {
-                            Process_Directories_SS(strFileName_1, subDir);
+                            Process_Directories_SS(strFileName, subDir);
                         }
                     }
                 }
