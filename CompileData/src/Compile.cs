@@ -30,7 +30,7 @@ namespace CompileData
         /// Built from CodeBase without the "file:\" stripping that the save methods apply, so it
         /// still carries the URI prefix.
         /// </summary>
-        string m_app_path_2 = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase) + "\\Data";
+        string m_app_path = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase) + "\\Data";
         /// <summary>
         /// Folder passed to Util.WriteToFile for Error_Log.txt: the program's own folder.
         /// </summary>
@@ -92,7 +92,7 @@ namespace CompileData
 
         string m_SSafeNameIdentifier = string.Empty;
         string m_SSafeDescrIdentifier = string.Empty;
-        string m_SSafeInstallDrvive = string.Empty;
+        string m_SSafeInstallDrive = string.Empty;
         string m_SSafeSourceDirectory = string.Empty;
         bool m_SSafeOverwrite;
         string m_SSafeDestDirectory = string.Empty;
@@ -320,10 +320,10 @@ namespace CompileData
             get { return m_SSafeDescrIdentifier; }
             set { m_SSafeDescrIdentifier = value; }
         }
-        string IBack.SSafeInstallDrvive
+        string IBack.SSafeInstallDrive
         {
-            get { return m_SSafeInstallDrvive; }
-            set { m_SSafeInstallDrvive = value; }
+            get { return m_SSafeInstallDrive; }
+            set { m_SSafeInstallDrive = value; }
         }
         string IBack.SSafeSourceDirectory
         {
@@ -612,7 +612,7 @@ namespace CompileData
                         // This element order is the layout that Append_XML_Data later updates by
                         // element name. Renaming an element here breaks updates to files that
                         // already exist.
-                        writer.WriteElementString("Last_Run", Convert.ToString(m_DirLast_Run));
+                        writer.WriteElementString("Last_Run", m_DirLast_Run);
                         writer.WriteEndElement();
                         writer.WriteEndElement();
                         writer.Flush();
@@ -700,7 +700,7 @@ namespace CompileData
                         writer.WriteElementString("OverWrite", Convert.ToString(m_FileOverwrite));
                         writer.WriteElementString("Destination", m_FileDestDirectory);
                         writer.WriteElementString("Schedule", Convert.ToString(m_FileSchedule));
-                        writer.WriteElementString("Last_Run", Convert.ToString(m_FileLast_Run));
+                        writer.WriteElementString("Last_Run", m_FileLast_Run);
                         writer.WriteEndElement();
                         writer.WriteEndElement();
 
@@ -739,7 +739,7 @@ namespace CompileData
             strStatus = string.Empty;
 
             // Encryption plans share the FileList layout of file plans but are merged by
-            // Append_XML_Data_OverLoad.
+            // Append_Encrypt_SSafe_Data.
             m_strFileName = "\\Encrypt.xml";
 
             string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
@@ -755,7 +755,7 @@ namespace CompileData
                 bool blSaved = true;
                 if (Util.DoesPathExist(1, strAp_Path, true))
                 {
-                    blSaved = Append_XML_Data_OverLoad(strAp_Path, m_EncryNameIdentifier, m_EncryList);
+                    blSaved = Append_Encrypt_SSafe_Data(strAp_Path, m_EncryNameIdentifier, m_EncryList);
                 }
                 else
                 {
@@ -789,7 +789,7 @@ namespace CompileData
                         writer.WriteElementString("LastAction", Convert.ToString(m_EncryLastAction));
                         writer.WriteElementString("Destination", m_EncryDestDirectory);
                         writer.WriteElementString("Schedule", Convert.ToString(m_EncrySchedule));
-                        writer.WriteElementString("Last_Run", Convert.ToString(m_EncryLast_Run));
+                        writer.WriteElementString("Last_Run", m_EncryLast_Run);
                         writer.WriteEndElement();
                         writer.WriteEndElement();
 
@@ -829,7 +829,7 @@ namespace CompileData
             strStatus = string.Empty;
 
             // Source control plans hold a single Source path, so the string overload of
-            // Append_XML_Data_OverLoad merges them.
+            // Append_Encrypt_SSafe_Data merges them.
             m_strFileName = "\\SSafe.xml";
 
             string strAp_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
@@ -845,7 +845,7 @@ namespace CompileData
                 bool blSaved = true;
                 if (Util.DoesPathExist(1, strAp_Path, true))
                 {
-                    blSaved = Append_XML_Data_OverLoad(strAp_Path, m_SSafeNameIdentifier, m_SSafeSourceDirectory);
+                    blSaved = Append_Encrypt_SSafe_Data(strAp_Path, m_SSafeNameIdentifier, m_SSafeSourceDirectory);
                 }
                 else
                 {
@@ -866,7 +866,7 @@ namespace CompileData
                         writer.WriteAttributeString("ID", m_SSafeNameIdentifier);
                         writer.WriteElementString("Description", m_SSafeDescrIdentifier);
                         writer.WriteElementString("Source", m_SSafeSourceDirectory);
-                        writer.WriteElementString("InstallDrv", m_SSafeInstallDrvive);
+                        writer.WriteElementString("InstallDrv", m_SSafeInstallDrive);
                         writer.WriteElementString("OverWrite", Convert.ToString(m_SSafeOverwrite));
                         writer.WriteElementString("Destination", m_SSafeDestDirectory);
                         // SSPassword, UserLogon and UserPassword are stored as the plain strings
@@ -875,7 +875,7 @@ namespace CompileData
                         writer.WriteElementString("UserLogon", m_SSafeUser);
                         writer.WriteElementString("UserPassword", m_SSafeUserPassword);
                         writer.WriteElementString("Schedule", Convert.ToString(m_SSafeSchedule));
-                        writer.WriteElementString("Last_Run", Convert.ToString(m_SSafeLast_Run));
+                        writer.WriteElementString("Last_Run", m_SSafeLast_Run);
                         writer.WriteEndElement();
                         writer.WriteEndElement();
 
@@ -1026,11 +1026,11 @@ namespace CompileData
         }
 
         /// <summary>
-        /// Merges a file list plan into an existing Files.xml. The list parameter shadows the
-        /// field, so the caller's list object is changed in place: items already stored are removed
-        /// from it, and after an update it is emptied.
+        /// Merges a file list plan into an existing Files.xml. The caller's list object is
+        /// changed in place: items already stored are removed from it, and after an update it is
+        /// emptied.
         /// </summary>
-        private bool Append_XML_Data(string fileName, string bkPlan_Name, List<string> m_fileDirList)
+        private bool Append_XML_Data(string fileName, string bkPlan_Name, List<string> fileDirList)
         {
             // Collects stored paths that are absent from the incoming list. The update pass
             // removes these, so the saved list ends up matching the incoming one.
@@ -1075,18 +1075,18 @@ namespace CompileData
                                             { m_FileDestDirectory = ""; }
                                             if (xNode.Name == "FileList")
                                             {
-                                                foreach (XmlNode Node1 in xNode)
+                                                foreach (XmlNode sourceNode in xNode)
                                                 {
                                                     // Contains and IndexOf act on the first equal entry
                                                     // only. Example: incoming ["a","a"] against a stored
                                                     // "a" leaves ["a"], so one more "a" is appended.
-                                                    if (m_fileDirList.Contains(Node1.InnerText))
+                                                    if (fileDirList.Contains(sourceNode.InnerText))
                                                     {
-                                                        m_fileDirList.RemoveAt(m_fileDirList.IndexOf(Node1.InnerText));
+                                                        fileDirList.RemoveAt(fileDirList.IndexOf(sourceNode.InnerText));
                                                     }
                                                     else
                                                     {
-                                                        strList.Add(Node1.InnerText);
+                                                        strList.Add(sourceNode.InnerText);
                                                     }
 
                                                 }
@@ -1110,47 +1110,46 @@ namespace CompileData
 
                     // A "Modified" comment is inserted before the root on every save, so these
                     // comments pile up at the top of the file.
-                    XmlComment cmt2 = (XmlComment)xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
-                    XmlElement root2 = xmlDoc2.DocumentElement;
-                    xmlDoc2.InsertBefore(cmt2, root2);
+                    XmlComment cmt = xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
+                    XmlElement root = xmlDoc2.DocumentElement;
+                    xmlDoc2.InsertBefore(cmt, root);
 
-                    XmlElement element1 = xmlDoc2.CreateElement("BackupName");
-                    XmlAttribute attribute2 = element1.Attributes.Append(xmlDoc2.CreateAttribute("ID"));
-                    attribute2.InnerText = bkPlan_Name;
+                    XmlElement elementBackupName = xmlDoc2.CreateElement("BackupName");
+                    XmlAttribute attribute = elementBackupName.Attributes.Append(xmlDoc2.CreateAttribute("ID"));
+                    attribute.InnerText = bkPlan_Name;
 
-                    XmlElement element2 = xmlDoc2.CreateElement("Description");
-                    element2.InnerText = m_FileDescrIdentifier;
+                    XmlElement elementDescription = xmlDoc2.CreateElement("Description");
+                    elementDescription.InnerText = m_FileDescrIdentifier;
 
-                    XmlElement element7 = xmlDoc2.CreateElement("FileList");
+                    XmlElement elementFileList = xmlDoc2.CreateElement("FileList");
 
-                    XmlElement element3 = xmlDoc2.CreateElement("Destination");
-                    element3.InnerText = m_FileDestDirectory;
+                    XmlElement elementDestination = xmlDoc2.CreateElement("Destination");
+                    elementDestination.InnerText = m_FileDestDirectory;
 
-                    XmlElement element4 = xmlDoc2.CreateElement("OverWrite");
-                    element4.InnerText = Convert.ToString(m_FileOverwrite);
+                    XmlElement elementOverWrite = xmlDoc2.CreateElement("OverWrite");
+                    elementOverWrite.InnerText = Convert.ToString(m_FileOverwrite);
 
-                    XmlElement element5 = xmlDoc2.CreateElement("Schedule");
-                    element5.InnerText = Convert.ToString(m_FileSchedule);
+                    XmlElement elementSchedule = xmlDoc2.CreateElement("Schedule");
+                    elementSchedule.InnerText = Convert.ToString(m_FileSchedule);
 
-                    XmlElement element6 = xmlDoc2.CreateElement("Last_Run");
-                    element6.InnerText = Convert.ToString(m_FileLast_Run);
+                    XmlElement elementLastRun = xmlDoc2.CreateElement("Last_Run");
+                    elementLastRun.InnerText = m_FileLast_Run;
 
-                    xmlDoc2.DocumentElement.AppendChild(element1);
-                    element1.AppendChild(element2);
-                    element1.AppendChild(element7);
+                    xmlDoc2.DocumentElement.AppendChild(elementBackupName);
+                    elementBackupName.AppendChild(elementDescription);
+                    elementBackupName.AppendChild(elementFileList);
                     // Every incoming path is written, because for a new ID nothing was removed
                     // from the list in the first pass.
-                    for (int i = 0; i < m_fileDirList.Count; i++)
+                    for (int i = 0; i < fileDirList.Count; i++)
                     {
-                        XmlElement element8 = xmlDoc2.CreateElement("Source");
-                        element7.AppendChild(element8);
-                        element8.InnerText = m_fileDirList[i].ToString();
-                        element8 = null;
+                        XmlElement elementSource = xmlDoc2.CreateElement("Source");
+                        elementFileList.AppendChild(elementSource);
+                        elementSource.InnerText = fileDirList[i].ToString();
                     }
-                    element1.AppendChild(element4);
-                    element1.AppendChild(element3);
-                    element1.AppendChild(element5);
-                    element1.AppendChild(element6);
+                    elementBackupName.AppendChild(elementOverWrite);
+                    elementBackupName.AppendChild(elementDestination);
+                    elementBackupName.AppendChild(elementSchedule);
+                    elementBackupName.AppendChild(elementLastRun);
 
                     xmlDoc2.Save(fileName);
                 }
@@ -1162,9 +1161,9 @@ namespace CompileData
                     // Open the document.
                     xmlDoc2.Load(fileName);
 
-                    XmlElement root2 = xmlDoc2.DocumentElement;
-                    XmlComment cmt2 = (XmlComment)xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
-                    xmlDoc2.InsertBefore(cmt2, root2);
+                    XmlElement root = xmlDoc2.DocumentElement;
+                    XmlComment cmt = xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
+                    xmlDoc2.InsertBefore(cmt, root);
 
                     foreach (XmlNode node in xmlDoc2.ChildNodes)
                     {
@@ -1184,32 +1183,31 @@ namespace CompileData
                                                 // Only paths that were not already stored are left
                                                 // in the list at this point, so only they are
                                                 // appended.
-                                                if (xNode.Name == "FileList" && m_fileDirList.Count > 0)
+                                                if (xNode.Name == "FileList" && fileDirList.Count > 0)
                                                 {
-                                                    for (int i = 0; i < m_fileDirList.Count; i++)
+                                                    for (int i = 0; i < fileDirList.Count; i++)
                                                     {
-                                                        XmlElement element8 = xmlDoc2.CreateElement("Source");
-                                                        xNode.AppendChild(element8);
-                                                        element8.InnerText = m_fileDirList[i].ToString();
-                                                        element8 = null;
+                                                        XmlElement elementSource = xmlDoc2.CreateElement("Source");
+                                                        xNode.AppendChild(elementSource);
+                                                        elementSource.InnerText = fileDirList[i].ToString();
                                                     }
                                                     // Clearing the list makes the Count check false for
                                                     // any later FileList node, so the paths are appended
                                                     // only once.
-                                                    m_fileDirList.Clear();
+                                                    fileDirList.Clear();
                                                 }
 
                                                 // Removes the stored paths that the caller no longer
                                                 // lists, by matching their text against strList.
                                                 if (xNode.Name == "FileList" && strList.Count > 0)
                                                 {
-                                                    foreach (XmlNode Node1 in xNode.Cast<XmlNode>().ToList())
+                                                    foreach (XmlNode sourceNode in xNode.Cast<XmlNode>().ToList())
                                                     {
                                                         for (int j = 0; j < strList.Count; j++)
                                                         {
-                                                            if (Node1.InnerText == strList[j].ToString())
+                                                            if (sourceNode.InnerText == strList[j].ToString())
                                                             {
-                                                                xNode.RemoveChild(Node1);
+                                                                xNode.RemoveChild(sourceNode);
                                                             }
                                                         }
                                                     }
@@ -1228,7 +1226,7 @@ namespace CompileData
                                                 if (xNode.Name == "Schedule")
                                                 { xNode.InnerText = Convert.ToString(m_FileSchedule); }
                                                 if (xNode.Name == "Last_Run")
-                                                { xNode.InnerText = Convert.ToString(m_FileLast_Run); }
+                                                { xNode.InnerText = m_FileLast_Run; }
                                             }
                                         }
                                     }
@@ -1249,14 +1247,11 @@ namespace CompileData
         }
 
         /// <summary>
-        /// Merges a folder plan into an existing Directory.xml. m_Source_Dir is not read; the
+        /// Merges a folder plan into an existing Directory.xml. source_Dir is not read; the
         /// Source value comes from the m_DirSourceDirectory field.
         /// </summary>
-        private bool Append_XML_Data(string fileName, string bkPlan_Name, string m_Source_Dir)
+        private bool Append_XML_Data(string fileName, string bkPlan_Name, string source_Dir)
         {
-            // This local list is not used.
-            List<string> m_fileDirList = new List<string>();
-
             bool lResult = false;
 
             try
@@ -1307,45 +1302,45 @@ namespace CompileData
                     // Open the document.
                     xmlDoc2.Load(fileName);
 
-                    XmlComment cmt2 = (XmlComment)xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
-                    XmlElement root2 = xmlDoc2.DocumentElement;
-                    xmlDoc2.InsertBefore(cmt2, root2);
+                    XmlComment cmt = xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
+                    XmlElement root = xmlDoc2.DocumentElement;
+                    xmlDoc2.InsertBefore(cmt, root);
 
-                    XmlElement element1 = xmlDoc2.CreateElement("BackupName");
-                    XmlAttribute attribute2 = element1.Attributes.Append(xmlDoc2.CreateAttribute("ID"));
-                    attribute2.InnerText = bkPlan_Name;
+                    XmlElement elementBackupName = xmlDoc2.CreateElement("BackupName");
+                    XmlAttribute attribute = elementBackupName.Attributes.Append(xmlDoc2.CreateAttribute("ID"));
+                    attribute.InnerText = bkPlan_Name;
 
-                    XmlElement element2 = xmlDoc2.CreateElement("Description");
-                    element2.InnerText = m_DirDescrIdentifier;
+                    XmlElement elementDescription = xmlDoc2.CreateElement("Description");
+                    elementDescription.InnerText = m_DirDescrIdentifier;
 
-                    XmlElement element7 = xmlDoc2.CreateElement("Source");
-                    element7.InnerText = m_DirSourceDirectory;
+                    XmlElement elementSource = xmlDoc2.CreateElement("Source");
+                    elementSource.InnerText = m_DirSourceDirectory;
 
-                    XmlElement element6 = xmlDoc2.CreateElement("SubDir");
-                    element6.InnerText = Convert.ToString(m_DirSubDir);
+                    XmlElement elementSubDir = xmlDoc2.CreateElement("SubDir");
+                    elementSubDir.InnerText = Convert.ToString(m_DirSubDir);
 
-                    XmlElement element3 = xmlDoc2.CreateElement("OverWrite");
-                    element3.InnerText = Convert.ToString(m_DirOverwrite);
+                    XmlElement elementOverWrite = xmlDoc2.CreateElement("OverWrite");
+                    elementOverWrite.InnerText = Convert.ToString(m_DirOverwrite);
 
-                    XmlElement element4 = xmlDoc2.CreateElement("Destination");
-                    element4.InnerText = m_DirDestDirectory;
+                    XmlElement elementDestination = xmlDoc2.CreateElement("Destination");
+                    elementDestination.InnerText = m_DirDestDirectory;
 
-                    XmlElement element5 = xmlDoc2.CreateElement("Schedule");
-                    element5.InnerText = Convert.ToString(m_DirSchedule);
+                    XmlElement elementSchedule = xmlDoc2.CreateElement("Schedule");
+                    elementSchedule.InnerText = Convert.ToString(m_DirSchedule);
 
-                    XmlElement element8 = xmlDoc2.CreateElement("Last_Run");
-                    element8.InnerText = Convert.ToString(m_DirLast_Run);
+                    XmlElement elementLastRun = xmlDoc2.CreateElement("Last_Run");
+                    elementLastRun.InnerText = m_DirLast_Run;
 
                     // The child order matches SaveDirectory: Description, Source, SubDir,
                     // OverWrite, Destination, Schedule, Last_Run.
-                    xmlDoc2.DocumentElement.AppendChild(element1);
-                    element1.AppendChild(element2);
-                    element1.AppendChild(element7);
-                    element1.AppendChild(element6);
-                    element1.AppendChild(element3);
-                    element1.AppendChild(element4);
-                    element1.AppendChild(element5);
-                    element1.AppendChild(element8);
+                    xmlDoc2.DocumentElement.AppendChild(elementBackupName);
+                    elementBackupName.AppendChild(elementDescription);
+                    elementBackupName.AppendChild(elementSource);
+                    elementBackupName.AppendChild(elementSubDir);
+                    elementBackupName.AppendChild(elementOverWrite);
+                    elementBackupName.AppendChild(elementDestination);
+                    elementBackupName.AppendChild(elementSchedule);
+                    elementBackupName.AppendChild(elementLastRun);
 
                     xmlDoc2.Save(fileName);
                 }
@@ -1357,9 +1352,9 @@ namespace CompileData
                     // Open the document.
                     xmlDoc2.Load(fileName);
 
-                    XmlElement root2 = xmlDoc2.DocumentElement;
-                    XmlComment cmt2 = (XmlComment)xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
-                    xmlDoc2.InsertBefore(cmt2, root2);
+                    XmlElement root = xmlDoc2.DocumentElement;
+                    XmlComment cmt = xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
+                    xmlDoc2.InsertBefore(cmt, root);
 
                     foreach (XmlNode node in xmlDoc2.ChildNodes)
                     {
@@ -1391,7 +1386,7 @@ namespace CompileData
                                                 if (xNode.Name == "Schedule")
                                                 { xNode.InnerText = Convert.ToString(m_DirSchedule); }
                                                 if (xNode.Name == "Last_Run")
-                                                { xNode.InnerText = Convert.ToString(m_DirLast_Run); }
+                                                { xNode.InnerText = m_DirLast_Run; }
                                             }
                                         }
                                     }
@@ -1415,7 +1410,7 @@ namespace CompileData
         /// Merges an encryption plan into an existing Encrypt.xml. The list parameter is the
         /// caller's object, as in the file list overload, so it is trimmed and cleared in place.
         /// </summary>
-        private bool Append_XML_Data_OverLoad(string fileName, string bkPlan_Name, List<string> m_fileEncryList)
+        private bool Append_Encrypt_SSafe_Data(string fileName, string bkPlan_Name, List<string> fileEncryList)
         {
             List<string> strList = new List<string>();
             bool lResult = false;
@@ -1450,19 +1445,19 @@ namespace CompileData
                                             { m_EncryDescrIdentifier = ""; }
                                             if (xNode.Name == "FileList")
                                             {
-                                                foreach (XmlNode Node1 in xNode)
+                                                foreach (XmlNode sourceNode in xNode)
                                                 {
                                                     // Entries already stored are removed from the
                                                     // incoming list, so only new paths are appended
                                                     // later. Stored entries absent from the incoming
                                                     // list go to strList for removal.
-                                                    if (m_fileEncryList.Contains(Node1.InnerText))
+                                                    if (fileEncryList.Contains(sourceNode.InnerText))
                                                     {
-                                                        m_fileEncryList.RemoveAt(m_fileEncryList.IndexOf(Node1.InnerText));
+                                                        fileEncryList.RemoveAt(fileEncryList.IndexOf(sourceNode.InnerText));
                                                     }
                                                     else
                                                     {
-                                                        strList.Add(Node1.InnerText);
+                                                        strList.Add(sourceNode.InnerText);
                                                     }
                                                 }
                                             }
@@ -1481,57 +1476,56 @@ namespace CompileData
                     // Open the document.
                     xmlDoc2.Load(fileName);
 
-                    XmlComment cmt2 = (XmlComment)xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
-                    XmlElement root2 = xmlDoc2.DocumentElement;
-                    xmlDoc2.InsertBefore(cmt2, root2);
+                    XmlComment cmt = xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
+                    XmlElement root = xmlDoc2.DocumentElement;
+                    xmlDoc2.InsertBefore(cmt, root);
 
-                    XmlElement element1 = xmlDoc2.CreateElement("BackupName");
-                    XmlAttribute attribute2 = element1.Attributes.Append(xmlDoc2.CreateAttribute("ID"));
-                    attribute2.InnerText = bkPlan_Name;
+                    XmlElement elementBackupName = xmlDoc2.CreateElement("BackupName");
+                    XmlAttribute attribute = elementBackupName.Attributes.Append(xmlDoc2.CreateAttribute("ID"));
+                    attribute.InnerText = bkPlan_Name;
 
-                    XmlElement element2 = xmlDoc2.CreateElement("Description");
-                    element2.InnerText = m_EncryDescrIdentifier;
+                    XmlElement elementDescription = xmlDoc2.CreateElement("Description");
+                    elementDescription.InnerText = m_EncryDescrIdentifier;
 
-                    XmlElement element7 = xmlDoc2.CreateElement("FileList");
+                    XmlElement elementFileList = xmlDoc2.CreateElement("FileList");
 
-                    XmlElement element3 = xmlDoc2.CreateElement("Destination");
-                    element3.InnerText = m_EncryDestDirectory;
+                    XmlElement elementDestination = xmlDoc2.CreateElement("Destination");
+                    elementDestination.InnerText = m_EncryDestDirectory;
 
-                    XmlElement element4 = xmlDoc2.CreateElement("ProcessType");
-                    element4.InnerText = Convert.ToString(m_EncryType);
+                    XmlElement elementProcessType = xmlDoc2.CreateElement("ProcessType");
+                    elementProcessType.InnerText = Convert.ToString(m_EncryType);
 
-                    XmlElement element8 = xmlDoc2.CreateElement("LastAction");
-                    element8.InnerText = Convert.ToString(m_EncryLastAction);
+                    XmlElement elementLastAction = xmlDoc2.CreateElement("LastAction");
+                    elementLastAction.InnerText = Convert.ToString(m_EncryLastAction);
 
-                    XmlElement element9 = xmlDoc2.CreateElement("Move");
-                    element9.InnerText = Convert.ToString(m_EncryMove);
+                    XmlElement elementMove = xmlDoc2.CreateElement("Move");
+                    elementMove.InnerText = Convert.ToString(m_EncryMove);
 
-                    XmlElement element5 = xmlDoc2.CreateElement("Schedule");
-                    element5.InnerText = Convert.ToString(m_EncrySchedule);
+                    XmlElement elementSchedule = xmlDoc2.CreateElement("Schedule");
+                    elementSchedule.InnerText = Convert.ToString(m_EncrySchedule);
 
-                    XmlElement element6 = xmlDoc2.CreateElement("Last_Run");
-                    element6.InnerText = Convert.ToString(m_EncryLast_Run);
+                    XmlElement elementLastRun = xmlDoc2.CreateElement("Last_Run");
+                    elementLastRun.InnerText = m_EncryLast_Run;
 
                     // For a new ID the children are ordered Description, FileList, Destination,
                     // ProcessType, LastAction, Move, Schedule, Last_Run. That differs from the
                     // order SaveEncrypt writes, and updates match by name, so either order is
                     // accepted.
-                    xmlDoc2.DocumentElement.AppendChild(element1);
-                    element1.AppendChild(element2);
-                    element1.AppendChild(element7);
-                    for (int i = 0; i < m_fileEncryList.Count; i++)
+                    xmlDoc2.DocumentElement.AppendChild(elementBackupName);
+                    elementBackupName.AppendChild(elementDescription);
+                    elementBackupName.AppendChild(elementFileList);
+                    for (int i = 0; i < fileEncryList.Count; i++)
                     {
-                        XmlElement element10 = xmlDoc2.CreateElement("Source");
-                        element7.AppendChild(element10);
-                        element10.InnerText = m_fileEncryList[i].ToString();
-                        element10 = null;
+                        XmlElement elementSource = xmlDoc2.CreateElement("Source");
+                        elementFileList.AppendChild(elementSource);
+                        elementSource.InnerText = fileEncryList[i].ToString();
                     }
-                    element1.AppendChild(element3);
-                    element1.AppendChild(element4);
-                    element1.AppendChild(element8);
-                    element1.AppendChild(element9);
-                    element1.AppendChild(element5);
-                    element1.AppendChild(element6);
+                    elementBackupName.AppendChild(elementDestination);
+                    elementBackupName.AppendChild(elementProcessType);
+                    elementBackupName.AppendChild(elementLastAction);
+                    elementBackupName.AppendChild(elementMove);
+                    elementBackupName.AppendChild(elementSchedule);
+                    elementBackupName.AppendChild(elementLastRun);
 
                     xmlDoc2.Save(fileName);
                 }
@@ -1543,9 +1537,9 @@ namespace CompileData
                     // Open the document.
                     xmlDoc2.Load(fileName);
 
-                    XmlElement root2 = xmlDoc2.DocumentElement;
-                    XmlComment cmt2 = (XmlComment)xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
-                    xmlDoc2.InsertBefore(cmt2, root2);
+                    XmlElement root = xmlDoc2.DocumentElement;
+                    XmlComment cmt = xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
+                    xmlDoc2.InsertBefore(cmt, root);
 
                     foreach (XmlNode node in xmlDoc2.ChildNodes)
                     {
@@ -1563,29 +1557,28 @@ namespace CompileData
                                             {
                                                 // Appends only the paths not already stored, then
                                                 // clears the list so this runs once.
-                                                if (xNode.Name == "FileList" && m_fileEncryList.Count > 0)
+                                                if (xNode.Name == "FileList" && fileEncryList.Count > 0)
                                                 {
-                                                    for (int i = 0; i < m_fileEncryList.Count; i++)
+                                                    for (int i = 0; i < fileEncryList.Count; i++)
                                                     {
-                                                        XmlElement element10 = xmlDoc2.CreateElement("Source");
-                                                        xNode.AppendChild(element10);
-                                                        element10.InnerText = m_fileEncryList[i].ToString();
-                                                        element10 = null;
+                                                        XmlElement elementSource = xmlDoc2.CreateElement("Source");
+                                                        xNode.AppendChild(elementSource);
+                                                        elementSource.InnerText = fileEncryList[i].ToString();
                                                     }
-                                                    m_fileEncryList.Clear();
+                                                    fileEncryList.Clear();
                                                 }
 
                                                 // Drops stored paths that the caller no longer
                                                 // lists.
                                                 if (xNode.Name == "FileList" && strList.Count > 0)
                                                 {
-                                                    foreach (XmlNode Node1 in xNode.Cast<XmlNode>().ToList())
+                                                    foreach (XmlNode sourceNode in xNode.Cast<XmlNode>().ToList())
                                                     {
                                                         for (int j = 0; j < strList.Count; j++)
                                                         {
-                                                            if (Node1.InnerText == strList[j].ToString())
+                                                            if (sourceNode.InnerText == strList[j].ToString())
                                                             {
-                                                                xNode.RemoveChild(Node1);
+                                                                xNode.RemoveChild(sourceNode);
                                                             }
                                                         }
                                                     }
@@ -1608,7 +1601,7 @@ namespace CompileData
                                                 if (xNode.Name == "Schedule")
                                                 { xNode.InnerText = Convert.ToString(m_EncrySchedule); }
                                                 if (xNode.Name == "Last_Run")
-                                                { xNode.InnerText = Convert.ToString(m_EncryLast_Run); }
+                                                { xNode.InnerText = m_EncryLast_Run; }
                                             }
                                         }
                                     }
@@ -1629,14 +1622,11 @@ namespace CompileData
         }
 
         /// <summary>
-        /// Merges a source control plan into an existing SSafe.xml. m_Source_Dir is not read; the
+        /// Merges a source control plan into an existing SSafe.xml. source_Dir is not read; the
         /// fields supply all values.
         /// </summary>
-        private bool Append_XML_Data_OverLoad(string fileName, string bkPlan_Name, string m_Source_Dir)
+        private bool Append_Encrypt_SSafe_Data(string fileName, string bkPlan_Name, string source_Dir)
         {
-            // This local list is not used.
-            List<string> m_fileEncryList = new List<string>();
-
             bool lResult = false;
 
             try
@@ -1668,8 +1658,8 @@ namespace CompileData
                                             // effect.
                                             if (xNode.Name == "Description" && m_SSafeDescrIdentifier == xNode.InnerText)
                                             { m_SSafeDescrIdentifier = ""; }
-                                            if (xNode.Name == "InstallDrv" && m_SSafeInstallDrvive == xNode.InnerText)
-                                            { m_SSafeInstallDrvive = ""; }
+                                            if (xNode.Name == "InstallDrv" && m_SSafeInstallDrive == xNode.InnerText)
+                                            { m_SSafeInstallDrive = ""; }
                                             if (xNode.Name == "Source" && m_SSafeSourceDirectory == xNode.InnerText)
                                             { m_SSafeSourceDirectory = ""; }
                                             if (xNode.Name == "Destination" && m_SSafeDestDirectory == xNode.InnerText)
@@ -1690,54 +1680,54 @@ namespace CompileData
                     // Open the document.
                     xmlDoc2.Load(fileName);
 
-                    XmlComment cmt2 = (XmlComment)xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
-                    XmlElement root2 = xmlDoc2.DocumentElement;
-                    xmlDoc2.InsertBefore(cmt2, root2);
+                    XmlComment cmt = xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
+                    XmlElement root = xmlDoc2.DocumentElement;
+                    xmlDoc2.InsertBefore(cmt, root);
 
-                    XmlElement element1 = xmlDoc2.CreateElement("BackupName");
-                    XmlAttribute attribute2 = element1.Attributes.Append(xmlDoc2.CreateAttribute("ID"));
-                    attribute2.InnerText = bkPlan_Name;
+                    XmlElement elementBackupName = xmlDoc2.CreateElement("BackupName");
+                    XmlAttribute attribute = elementBackupName.Attributes.Append(xmlDoc2.CreateAttribute("ID"));
+                    attribute.InnerText = bkPlan_Name;
 
-                    XmlElement element2 = xmlDoc2.CreateElement("Description");
-                    element2.InnerText = m_SSafeDescrIdentifier;
+                    XmlElement elementDescription = xmlDoc2.CreateElement("Description");
+                    elementDescription.InnerText = m_SSafeDescrIdentifier;
 
-                    XmlElement element7 = xmlDoc2.CreateElement("Source");
-                    element7.InnerText = m_SSafeSourceDirectory;
+                    XmlElement elementSource = xmlDoc2.CreateElement("Source");
+                    elementSource.InnerText = m_SSafeSourceDirectory;
 
-                    XmlElement element11 = xmlDoc2.CreateElement("InstallDrv");
-                    element11.InnerText = m_SSafeInstallDrvive;
+                    XmlElement elementInstallDrv = xmlDoc2.CreateElement("InstallDrv");
+                    elementInstallDrv.InnerText = m_SSafeInstallDrive;
 
-                    XmlElement element3 = xmlDoc2.CreateElement("OverWrite");
-                    element3.InnerText = Convert.ToString(m_SSafeOverwrite);
+                    XmlElement elementOverWrite = xmlDoc2.CreateElement("OverWrite");
+                    elementOverWrite.InnerText = Convert.ToString(m_SSafeOverwrite);
 
-                    XmlElement element4 = xmlDoc2.CreateElement("Destination");
-                    element4.InnerText = m_SSafeDestDirectory;
+                    XmlElement elementDestination = xmlDoc2.CreateElement("Destination");
+                    elementDestination.InnerText = m_SSafeDestDirectory;
 
-                    XmlElement element8 = xmlDoc2.CreateElement("SSPassword");
-                    element8.InnerText = m_SSafePassword;
-                    XmlElement element9 = xmlDoc2.CreateElement("UserLogon");
-                    element9.InnerText = m_SSafeUser;
-                    XmlElement element10 = xmlDoc2.CreateElement("UserPassword");
-                    element10.InnerText = m_SSafeUserPassword;
+                    XmlElement elementSSPassword = xmlDoc2.CreateElement("SSPassword");
+                    elementSSPassword.InnerText = m_SSafePassword;
+                    XmlElement elementUserLogon = xmlDoc2.CreateElement("UserLogon");
+                    elementUserLogon.InnerText = m_SSafeUser;
+                    XmlElement elementUserPassword = xmlDoc2.CreateElement("UserPassword");
+                    elementUserPassword.InnerText = m_SSafeUserPassword;
 
-                    XmlElement element5 = xmlDoc2.CreateElement("Schedule");
-                    element5.InnerText = Convert.ToString(m_SSafeSchedule);
+                    XmlElement elementSchedule = xmlDoc2.CreateElement("Schedule");
+                    elementSchedule.InnerText = Convert.ToString(m_SSafeSchedule);
 
-                    XmlElement element6 = xmlDoc2.CreateElement("Last_Run");
-                    element6.InnerText = Convert.ToString(m_SSafeLast_Run);
+                    XmlElement elementLastRun = xmlDoc2.CreateElement("Last_Run");
+                    elementLastRun.InnerText = m_SSafeLast_Run;
 
                     // The child order matches SaveSSafe, with InstallDrv after Source.
-                    xmlDoc2.DocumentElement.AppendChild(element1);
-                    element1.AppendChild(element2);
-                    element1.AppendChild(element7);
-                    element1.AppendChild(element11);
-                    element1.AppendChild(element3);
-                    element1.AppendChild(element4);
-                    element1.AppendChild(element8);
-                    element1.AppendChild(element9);
-                    element1.AppendChild(element10);
-                    element1.AppendChild(element5);
-                    element1.AppendChild(element6);
+                    xmlDoc2.DocumentElement.AppendChild(elementBackupName);
+                    elementBackupName.AppendChild(elementDescription);
+                    elementBackupName.AppendChild(elementSource);
+                    elementBackupName.AppendChild(elementInstallDrv);
+                    elementBackupName.AppendChild(elementOverWrite);
+                    elementBackupName.AppendChild(elementDestination);
+                    elementBackupName.AppendChild(elementSSPassword);
+                    elementBackupName.AppendChild(elementUserLogon);
+                    elementBackupName.AppendChild(elementUserPassword);
+                    elementBackupName.AppendChild(elementSchedule);
+                    elementBackupName.AppendChild(elementLastRun);
 
                     xmlDoc2.Save(fileName);
                 }
@@ -1749,9 +1739,9 @@ namespace CompileData
                     // Open the document.
                     xmlDoc2.Load(fileName);
 
-                    XmlElement root2 = xmlDoc2.DocumentElement;
-                    XmlComment cmt2 = (XmlComment)xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
-                    xmlDoc2.InsertBefore(cmt2, root2);
+                    XmlElement root = xmlDoc2.DocumentElement;
+                    XmlComment cmt = xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
+                    xmlDoc2.InsertBefore(cmt, root);
 
                     foreach (XmlNode node in xmlDoc2.ChildNodes)
                     {
@@ -1771,8 +1761,8 @@ namespace CompileData
                                                 { xNode.InnerText = m_SSafeDescrIdentifier; }
                                                 if (xNode.Name == "Source" && m_SSafeSourceDirectory != "")
                                                 { xNode.InnerText = m_SSafeSourceDirectory; }
-                                                if (xNode.Name == "InstallDrv" && m_SSafeInstallDrvive != "")
-                                                { xNode.InnerText = m_SSafeInstallDrvive; }
+                                                if (xNode.Name == "InstallDrv" && m_SSafeInstallDrive != "")
+                                                { xNode.InnerText = m_SSafeInstallDrive; }
                                                 if (xNode.Name == "OverWrite")
                                                 { xNode.InnerText = Convert.ToString(m_SSafeOverwrite); }
                                                 if (xNode.Name == "Destination" && m_SSafeDestDirectory != "")
@@ -1788,7 +1778,7 @@ namespace CompileData
                                                 if (xNode.Name == "Schedule")
                                                 { xNode.InnerText = Convert.ToString(m_SSafeSchedule); }
                                                 if (xNode.Name == "Last_Run")
-                                                { xNode.InnerText = Convert.ToString(m_SSafeLast_Run); }
+                                                { xNode.InnerText = m_SSafeLast_Run; }
                                             }
                                         }
                                     }
@@ -1854,55 +1844,55 @@ namespace CompileData
                     // Open the document.
                     xmlDoc2.Load(fileName);
 
-                    XmlComment cmt2 = (XmlComment)xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
-                    XmlElement root2 = xmlDoc2.DocumentElement;
-                    xmlDoc2.InsertBefore(cmt2, root2);
+                    XmlComment cmt = xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
+                    XmlElement root = xmlDoc2.DocumentElement;
+                    xmlDoc2.InsertBefore(cmt, root);
 
-                    XmlElement element1 = xmlDoc2.CreateElement("ScheduleName");
-                    XmlAttribute attribute2 = element1.Attributes.Append(xmlDoc2.CreateAttribute("ID"));
-                    attribute2.InnerText = m_ScheduleName;
+                    XmlElement elementScheduleName = xmlDoc2.CreateElement("ScheduleName");
+                    XmlAttribute attribute = elementScheduleName.Attributes.Append(xmlDoc2.CreateAttribute("ID"));
+                    attribute.InnerText = m_ScheduleName;
 
-                    XmlElement element13 = xmlDoc2.CreateElement("Occurrence");
-                    element13.InnerText = m_ScheduleOccurrence;
+                    XmlElement elementOccurrence = xmlDoc2.CreateElement("Occurrence");
+                    elementOccurrence.InnerText = m_ScheduleOccurrence;
 
-                    XmlElement element12 = xmlDoc2.CreateElement("Date");
-                    element12.InnerText = m_ScheduleDate;
+                    XmlElement elementDate = xmlDoc2.CreateElement("Date");
+                    elementDate.InnerText = m_ScheduleDate;
 
-                    XmlElement element11 = xmlDoc2.CreateElement("Time");
-                    element11.InnerText = m_ScheduleTime;
+                    XmlElement elementTime = xmlDoc2.CreateElement("Time");
+                    elementTime.InnerText = m_ScheduleTime;
 
-                    XmlElement element3 = xmlDoc2.CreateElement("Monday");
-                    element3.InnerText = Convert.ToString(m_Monday);
+                    XmlElement elementMonday = xmlDoc2.CreateElement("Monday");
+                    elementMonday.InnerText = Convert.ToString(m_Monday);
 
-                    XmlElement element4 = xmlDoc2.CreateElement("Tuesday");
-                    element4.InnerText = Convert.ToString(m_Tuesday);
-                    XmlElement element5 = xmlDoc2.CreateElement("Wednesday");
-                    element5.InnerText = Convert.ToString(m_Wednesday);
-                    XmlElement element6 = xmlDoc2.CreateElement("Thursday");
-                    element6.InnerText = Convert.ToString(m_Thursday);
-                    XmlElement element7 = xmlDoc2.CreateElement("Friday");
-                    element7.InnerText = Convert.ToString(m_Friday);
-                    XmlElement element8 = xmlDoc2.CreateElement("Saturday");
-                    element8.InnerText = Convert.ToString(m_Saturday);
-                    XmlElement element9 = xmlDoc2.CreateElement("Sunday");
-                    element9.InnerText = Convert.ToString(m_Sunday);
-                    XmlElement element10 = xmlDoc2.CreateElement("Enabled");
-                    element10.InnerText = Convert.ToString(m_Enabled);
+                    XmlElement elementTuesday = xmlDoc2.CreateElement("Tuesday");
+                    elementTuesday.InnerText = Convert.ToString(m_Tuesday);
+                    XmlElement elementWednesday = xmlDoc2.CreateElement("Wednesday");
+                    elementWednesday.InnerText = Convert.ToString(m_Wednesday);
+                    XmlElement elementThursday = xmlDoc2.CreateElement("Thursday");
+                    elementThursday.InnerText = Convert.ToString(m_Thursday);
+                    XmlElement elementFriday = xmlDoc2.CreateElement("Friday");
+                    elementFriday.InnerText = Convert.ToString(m_Friday);
+                    XmlElement elementSaturday = xmlDoc2.CreateElement("Saturday");
+                    elementSaturday.InnerText = Convert.ToString(m_Saturday);
+                    XmlElement elementSunday = xmlDoc2.CreateElement("Sunday");
+                    elementSunday.InnerText = Convert.ToString(m_Sunday);
+                    XmlElement elementEnabled = xmlDoc2.CreateElement("Enabled");
+                    elementEnabled.InnerText = Convert.ToString(m_Enabled);
 
                     // The child order matches SaveSchedule: Occurrence, Date, Time, the seven
                     // days, then Enabled.
-                    xmlDoc2.DocumentElement.AppendChild(element1);
-                    element1.AppendChild(element13);
-                    element1.AppendChild(element12);
-                    element1.AppendChild(element11);
-                    element1.AppendChild(element3);
-                    element1.AppendChild(element4);
-                    element1.AppendChild(element5);
-                    element1.AppendChild(element6);
-                    element1.AppendChild(element7);
-                    element1.AppendChild(element8);
-                    element1.AppendChild(element9);
-                    element1.AppendChild(element10);
+                    xmlDoc2.DocumentElement.AppendChild(elementScheduleName);
+                    elementScheduleName.AppendChild(elementOccurrence);
+                    elementScheduleName.AppendChild(elementDate);
+                    elementScheduleName.AppendChild(elementTime);
+                    elementScheduleName.AppendChild(elementMonday);
+                    elementScheduleName.AppendChild(elementTuesday);
+                    elementScheduleName.AppendChild(elementWednesday);
+                    elementScheduleName.AppendChild(elementThursday);
+                    elementScheduleName.AppendChild(elementFriday);
+                    elementScheduleName.AppendChild(elementSaturday);
+                    elementScheduleName.AppendChild(elementSunday);
+                    elementScheduleName.AppendChild(elementEnabled);
 
                     xmlDoc2.Save(fileName);
                 }
@@ -1914,9 +1904,9 @@ namespace CompileData
                     // Open the document.
                     xmlDoc2.Load(fileName);
 
-                    XmlElement root2 = xmlDoc2.DocumentElement;
-                    XmlComment cmt2 = (XmlComment)xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
-                    xmlDoc2.InsertBefore(cmt2, root2);
+                    XmlElement root = xmlDoc2.DocumentElement;
+                    XmlComment cmt = xmlDoc2.CreateComment("Modified @ " + DateTime.Now.ToString());
+                    xmlDoc2.InsertBefore(cmt, root);
 
                     foreach (XmlNode node in xmlDoc2.ChildNodes)
                     {
@@ -2029,20 +2019,20 @@ namespace CompileData
 
                 // The key is reopened from the root with write access. If the type key is still
                 // missing, this chain throws and the catch block logs it.
-                reg = Registry.CurrentUser.OpenSubKey(_base, true).OpenSubKey(_path, true).OpenSubKey(Convert.ToString(m_ScheduleType), true).OpenSubKey(Convert.ToString(m_ScheduleName), true);
+                reg = Registry.CurrentUser.OpenSubKey(_base, true).OpenSubKey(_path, true).OpenSubKey(Convert.ToString(m_ScheduleType), true).OpenSubKey(m_ScheduleName, true);
                 //If we don't find it, we insert it
                 if (reg == null)
                 {
                     // A backslash in ScheduleName makes CreateSubKey build nested keys, so the
                     // reopen on the next line, which uses a single name, would return null.
                     Registry.CurrentUser.CreateSubKey(_base_path + Convert.ToString(m_ScheduleType) + "\\" + m_ScheduleName).Close();
-                    reg = Registry.CurrentUser.OpenSubKey(_base, true).OpenSubKey(_path, true).OpenSubKey(Convert.ToString(m_ScheduleType), true).OpenSubKey(Convert.ToString(m_ScheduleName), true);
+                    reg = Registry.CurrentUser.OpenSubKey(_base, true).OpenSubKey(_path, true).OpenSubKey(Convert.ToString(m_ScheduleType), true).OpenSubKey(m_ScheduleName, true);
                 }
 
                 // TimeToRun and Occurrence carry the raw schedule strings. The seven days and
                 // Enabled are stored as "True" or "False".
                 reg.SetValue("TimeToRun", m_ScheduleTime);
-                reg.SetValue("Occurrence", Convert.ToString(m_ScheduleOccurrence));
+                reg.SetValue("Occurrence", m_ScheduleOccurrence);
                 reg.SetValue("Monday", Convert.ToString(m_Monday));
                 reg.SetValue("Tuesday", Convert.ToString(m_Tuesday));
                 reg.SetValue("Wednesday", Convert.ToString(m_Wednesday));
@@ -2130,7 +2120,7 @@ namespace CompileData
         {
             
 
-            bool strResult = false;
+            bool lResult = false;
 
             bool blDone = false;
 
@@ -2155,7 +2145,7 @@ namespace CompileData
                                     if (attrNode.Name == "ID" && attrNode.Value == bkPlan_Name)
                                     {
                                         node.RemoveChild(compNode);
-                                        strResult = true;
+                                        lResult = true;
                                         xmlDoc.Save(fileName);
                                         blDone = true;
                                         break;
@@ -2173,7 +2163,7 @@ namespace CompileData
                 string strSts = string.Empty;
                 Util.WriteToFile(m_error_path, strErrorFile, ex.Message, out strSts);
             }
-            return strResult;
+            return lResult;
         }
         #endregion
     }

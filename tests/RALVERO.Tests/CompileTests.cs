@@ -92,7 +92,7 @@ namespace RALVERO.Tests
             IBack ss = new Compile();
             ss.SSafeNameIdentifier = "SS1";
             ss.SSafeSourceDirectory = "/vss/srcsafe.ini";
-            ss.SSafeInstallDrvive = "/";
+            ss.SSafeInstallDrive = "/";
             ss.SSafeDestDirectory = "/ssbk";
             ss.SSafePassword = "N/A";
             string status;

@@ -110,7 +110,7 @@ namespace RALVERO.Tests
         {
             IBack plan = new Compile();
             plan.SSafeNameIdentifier = "SS";
-            plan.SSafeInstallDrvive = Temp + "/";
+            plan.SSafeInstallDrive = Temp + "/";
             plan.SSafeSourceDirectory = Path.Combine(Temp, "vss", "srcsafe.ini");
             plan.SSafeDestDirectory = Path.Combine(Temp, "ssbk");
             plan.SSafePassword = plan.SSafeUser = plan.SSafeUserPassword = "N/A";

@@ -1643,7 +1643,7 @@ namespace GARLATIX
                         objSourceSafe.SSafeDescrIdentifier = txtSourceDescr.Text.Trim();
 
                         // Drive where SourceSafe is located
-                        objSourceSafe.SSafeInstallDrvive = txtInstallDrive.Text.Trim();
+                        objSourceSafe.SSafeInstallDrive = txtInstallDrive.Text.Trim();
 
                         // Path to Database Archive
                         objSourceSafe.SSafeSourceDirectory = Util.format_Invalid_String(txtSourceSafeDB.Text.Trim());

@@ -55,7 +55,7 @@ namespace RALVEROService.App_Code
 		
 		private string m_SSafeNameIdentifier = string.Empty;
 		private string m_SSafeDescrIdentifier = string.Empty;
-		private string m_SSafeInstallDrvive = string.Empty;
+		private string m_SSafeInstallDrive = string.Empty;
 		private string m_SSafeSourceDirectory = string.Empty;
 		private bool   m_SSafeOverwrite;
 		private string m_SSafeDestDirectory = string.Empty;
@@ -213,10 +213,10 @@ namespace RALVEROService.App_Code
 			set { m_SSafeDescrIdentifier = value; }
 		}
 		
-		private string SSafeInstallDrvive
+		private string SSafeInstallDrive
 		{
-			get { return m_SSafeInstallDrvive; }
-			set { m_SSafeInstallDrvive = value; }
+			get { return m_SSafeInstallDrive; }
+			set { m_SSafeInstallDrive = value; }
 		}
 		
 		private string SSafeSourceDirectory

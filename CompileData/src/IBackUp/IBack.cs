@@ -37,7 +37,7 @@ namespace IBackUp
         bool EncryRemoveFlag { get; set; }
         string SSafeNameIdentifier { get; set; }
         string SSafeDescrIdentifier { get; set; }
-        string SSafeInstallDrvive { get; set; }
+        string SSafeInstallDrive { get; set; }
         string SSafeSourceDirectory { get; set; }
         bool SSafeOverwrite { get; set; }
         string SSafeDestDirectory { get; set; }
