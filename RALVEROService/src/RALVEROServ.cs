@@ -22,7 +22,7 @@ namespace RALVEROService
 		/// </summary>
 		private delegate string RunProcess(string backupName, string applicationPath);
 		
-		#region Canstructor		
+		#region Constructor		
 		public RALVEROServ()
 		{			
 			
@@ -83,7 +83,7 @@ namespace RALVEROService
 		}
 		
 		/// <summary>
-		/// Whether the Smart safe process has completed
+		/// Whether the SourceSafe process has completed
 		/// </summary>
 		public bool ssafe_result
 		{
@@ -114,21 +114,21 @@ namespace RALVEROService
 			
 			switch (ProcessType)
 			{
-				case 0:
+				case (int)App_Code.Plan.DIRECTORY:
 					// The job file name is appended with a backslash, so applicationPath should
 					// not end in one. For example, "C:\\App" becomes "C:\\App\\Directory.xml".
 					applicationPath = applicationPath + "\\Directory.xml";
 					returnString = readData.ReadDirectory (bkName, applicationPath);
 					break;
-				case 1:
+				case (int)App_Code.Plan.FILE:
 					applicationPath = applicationPath + "\\Files.xml";
 					returnString = readData.ReadFile (bkName, applicationPath);
 					break;
-				case 2:
+				case (int)App_Code.Plan.ENCRYPTION:
 					applicationPath = applicationPath + "\\Encrypt.xml";
 					returnString = readData.ReadEncrypt (bkName, applicationPath);
 					break;
-				case 3:
+				case (int)App_Code.Plan.SOURCESAFE:
 					applicationPath = applicationPath + "\\SSafe.xml";
 					returnString = readData.ReadSSafe (bkName, applicationPath);
 					break;
@@ -149,7 +149,7 @@ namespace RALVEROService
 			string returnString = String.Empty;
 			switch (ProcessType)
 			{
-				case 0:
+				case (int)App_Code.Plan.DIRECTORY:
 					applicationPath = applicationPath + "\\Directory.xml";
 					run = new RunProcess (readData.ReadDirectory);
 					// EndInvoke blocks until ReadDirectory returns, so this call waits for the job
@@ -157,19 +157,19 @@ namespace RALVEROService
 					m_dir_result = run.BeginInvoke (bkName, applicationPath, null, null);
 					returnString = run.EndInvoke (m_dir_result);
 					break;
-				case 1:
+				case (int)App_Code.Plan.FILE:
 					applicationPath = applicationPath + "\\Files.xml";
 					run = new RunProcess (readData.ReadFile);
 					m_file_result = run.BeginInvoke (bkName, applicationPath, null, null);
 					returnString = run.EndInvoke (m_file_result);
 					break;
-				case 2:
+				case (int)App_Code.Plan.ENCRYPTION:
 					applicationPath = applicationPath + "\\Encrypt.xml";
 					run = new RunProcess (readData.ReadEncrypt);
 					m_encry_result = run.BeginInvoke (bkName, applicationPath, null, null);
 					returnString = run.EndInvoke (m_encry_result);
 					break;
-				case 3:
+				case (int)App_Code.Plan.SOURCESAFE:
 					applicationPath = applicationPath + "\\SSafe.xml";
 					run = new RunProcess (readData.ReadSSafe);
 					m_ssafe_result = run.BeginInvoke (bkName, applicationPath, null, null);

@@ -41,8 +41,8 @@ namespace RALVEROService.App_Code
 
         private static string ProcessDirectory(string Src, string Dst, bool overwrite)
         {
-            string fname = string.Empty;
-            string target__ = string.Empty;
+            string processDir = string.Empty;
+            string target_Dir = string.Empty;
             string out_Src = string.Empty;
             string err_message = "";
             int ToRemove = 0;
@@ -74,23 +74,23 @@ namespace RALVEROService.App_Code
                     Directory.CreateDirectory(Dst);
                 }
 
-                // just_for_kicks takes the first folder under the drive and just_for_kicks1 takes
+                // first_Folder takes the first folder under the drive and drive_Prefix takes
                 // the drive prefix. For "D:\Music\Eminem" they are "Music" and "D:\".
-                string just_for_kicks = FilesOnly.Substring(Src.IndexOf(":\\") + 2);
-                string just_for_kicks1 = Src.Substring(0, Src.IndexOf(":\\") + 2);
+                string first_Folder = FilesOnly.Substring(Src.IndexOf(":\\") + 2);
+                string drive_Prefix = Src.Substring(0, Src.IndexOf(":\\") + 2);
 
-                if (just_for_kicks.Contains(@"\"))
+                if (first_Folder.Contains(@"\"))
                 {
-                    just_for_kicks = just_for_kicks.Substring(0, just_for_kicks.IndexOf(@"\"));
+                    first_Folder = first_Folder.Substring(0, first_Folder.IndexOf(@"\"));
                 }
 
-                target__ = out_Dst + @"\" + just_for_kicks;
+                target_Dir = out_Dst + @"\" + first_Folder;
 
 
-                out_Src = just_for_kicks1;
+                out_Src = drive_Prefix;
 
                 // EXAMPLE: D:\Music\Eminem\AND ALL SUBDIRECTORIES
-                out_Src += just_for_kicks;
+                out_Src += first_Folder;
                                
                 // ToRemove is the length of the source prefix already handled. Each step of the
                 // walk takes the next folder name from FilesOnly starting at ToRemove + 1.
@@ -127,7 +127,7 @@ namespace RALVEROService.App_Code
                                     File.SetAttributes(file, FileAttributes.Normal);
                                     // Use the Path.GetFileName method to obtain the file name and
                                     // append it to the destination path.
-                                    File.Copy(file, target__ + @"\" + Path.GetFileName(file), true);
+                                    File.Copy(file, target_Dir + @"\" + Path.GetFileName(file), true);
                                 }
                                 catch (UnauthorizedAccessException exUAEOverwrite)
                                 {
@@ -144,7 +144,7 @@ namespace RALVEROService.App_Code
                             {
                                 // When overwrite is off, files that already exist at the target
                                 // are skipped without logging.
-                                if (!Util.DoesPathExist(1, target__ + @"\" + Path.GetFileName(file), false))
+                                if (!Util.DoesPathExist(1, target_Dir + @"\" + Path.GetFileName(file), false))
                                 {
                                     // para allow for readonly or hidden files to be copied
                                     try
@@ -152,7 +152,7 @@ namespace RALVEROService.App_Code
                                         File.SetAttributes(file, FileAttributes.Normal);
                                         // Use the Path.GetFileName method to obtain the file name and
                                         // append it to the destination path.
-                                        File.Copy(file, target__ + @"\" + Path.GetFileName(file), false);
+                                        File.Copy(file, target_Dir + @"\" + Path.GetFileName(file), false);
                                     }
                                     catch (UnauthorizedAccessException exUAE)
                                     {
@@ -166,11 +166,10 @@ namespace RALVEROService.App_Code
                         }
                         catch (Exception se)                        
                         {
-                            string httexception = se.Message;                            
-                            fname = "NO";
+                            processDir = "NO";
                             int iLen = appPath.LastIndexOf("\\");
                             string ErrorPath = appPath.Substring(0, iLen);
-                            Util.WriteToFile(ErrorPath, fileName, httexception, out err_message);
+                            Util.WriteToFile(ErrorPath, fileName, se.Message, out err_message);
                         }
                     }
 
@@ -186,14 +185,14 @@ namespace RALVEROService.App_Code
                             // "\", so FilesOnly.Substring(ToRemove + 1, ...) reads exactly the
                             // next folder name.
                             out_Src = out_Src + @"\" + FilesOnly.Substring(ToRemove + 1, Src.IndexOf(@"\"));
-                            target__ = target__ + @"\" + FilesOnly.Substring(ToRemove + 1, Src.IndexOf(@"\"));
+                            target_Dir = target_Dir + @"\" + FilesOnly.Substring(ToRemove + 1, Src.IndexOf(@"\"));
                             ToRemove = out_Src.Length;
                             Src = FilesOnly.Substring(ToRemove);
                         }
                         else
                         {
                             out_Src = out_Src + @"\" + FilesOnly.Substring(ToRemove + 1);
-                            target__ = target__ + @"\" + FilesOnly.Substring(ToRemove + 1);
+                            target_Dir = target_Dir + @"\" + FilesOnly.Substring(ToRemove + 1);
                             ToRemove = out_Src.Length;
                             // A single space marks the last level. The next pass copies that
                             // folder's files and then the Src == " " branch ends the loop.
@@ -207,7 +206,7 @@ namespace RALVEROService.App_Code
                     else if (FilesOnly.Length > ToRemove)
                     {
                         out_Src = out_Src + @"\" + FilesOnly.Substring(ToRemove + 1);
-                        target__ = target__ + @"\" + FilesOnly.Substring(ToRemove + 1);
+                        target_Dir = target_Dir + @"\" + FilesOnly.Substring(ToRemove + 1);
                         ToRemove = out_Src.Length;
                         Src = FilesOnly.Substring(ToRemove);
                     }
@@ -219,19 +218,19 @@ namespace RALVEROService.App_Code
                     }
                 }
                 pass_catcher = 0;
-                if (fname != "NO")
-                    fname = "YES";
+                if (processDir != "NO")
+                    processDir = "YES";
             }
             catch (Exception ex)
             {
-                fname = "NO";
+                processDir = "NO";
                 pass_catcher = 0;
                 int iLen = appPath.LastIndexOf("\\");
                 string ErrorPath = appPath.Substring(0, iLen);
                 Util.WriteToFile(ErrorPath, fileName, ex.Message, out err_message);
             }
 
-            return fname;
+            return processDir;
         }
 
         #endregion
@@ -249,7 +248,7 @@ namespace RALVEROService.App_Code
 
         private static string ProcessFiles(List<string> SrcList, string Dst, bool overwrite)
         {
-            string FileType = string.Empty;
+            string processFiles = string.Empty;
             string err_message = "";
             int iLen = 0;
             string ErrorPath = string.Empty;
@@ -258,7 +257,7 @@ namespace RALVEROService.App_Code
                 List<string> Src = new List<string>();
                 for (int i = 0; i < SrcList.Count; i++) 
                 {
-                    Src.Add(Util.un_format_Invalid_String(SrcList[i].ToString()));
+                    Src.Add(Util.un_format_Invalid_String(SrcList[i]));
                 }
 
                 //Check for the Valication Part Here
@@ -276,73 +275,73 @@ namespace RALVEROService.App_Code
                     {
                         // Entries without a path separator are skipped silently, because a file
                         // name cannot be cut out of them.
-                        if (Src[i].ToString().Contains(Path.DirectorySeparatorChar.ToString()))
+                        if (Src[i].Contains(Path.DirectorySeparatorChar.ToString()))
                         {
                             if (overwrite)
                             {
                                 // para allow for readonly or hidden files to be copied
                                 try
                                 {
-                                    File.SetAttributes(Src[i].ToString(), FileAttributes.Normal);
+                                    File.SetAttributes(Src[i], FileAttributes.Normal);
                                     // Use the Path.GetFileName method to obtain the file name and
                                     //// append it to the destination path.
-                                    File.Copy(Src[i].ToString(), Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1), true);
+                                    File.Copy(Src[i], Dst + @"\" + Src[i].Substring(Src[i].LastIndexOf(Path.DirectorySeparatorChar) + 1), true);
                                 }
-                                catch (UnauthorizedAccessException exUAEFP)
+                                catch (UnauthorizedAccessException exUAEOverwrite)
                                 {
                                     ///Log Exception in Log File.
                                     iLen = appPath.LastIndexOf("\\");
                                     ErrorPath = appPath.Substring(0, iLen);
-                                    Util.WriteToFile(ErrorPath, fileName, exUAEFP.Message, out err_message);
+                                    Util.WriteToFile(ErrorPath, fileName, exUAEOverwrite.Message, out err_message);
                                 }                                
                             }
                             else
                             {
-                                if (!Util.DoesPathExist(1, Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1), false))
+                                if (!Util.DoesPathExist(1, Dst + @"\" + Src[i].Substring(Src[i].LastIndexOf(Path.DirectorySeparatorChar) + 1), false))
                                 {
                                     // para allow for readonly or hidden files to be copied
                                     try
                                     {
-                                        File.SetAttributes(Src[i].ToString(), FileAttributes.Normal);
+                                        File.SetAttributes(Src[i], FileAttributes.Normal);
                                         // Use the Path.GetFileName method to obtain the file name and
                                         //// append it to the destination path.
-                                        File.Copy(Src[i].ToString(), Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1), true);
+                                        File.Copy(Src[i], Dst + @"\" + Src[i].Substring(Src[i].LastIndexOf(Path.DirectorySeparatorChar) + 1), true);
                                     }
-                                    catch (UnauthorizedAccessException exUAEFPOWERITE)
+                                    catch (UnauthorizedAccessException exUAE)
                                     {
                                         ///Log Exception in Log File.
                                         iLen = appPath.LastIndexOf("\\");
                                         ErrorPath = appPath.Substring(0, iLen);
-                                        Util.WriteToFile(ErrorPath, fileName, exUAEFPOWERITE.Message, out err_message);
+                                        Util.WriteToFile(ErrorPath, fileName, exUAE.Message, out err_message);
                                     }
                                 }
                             }
                         }
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
                         // Per-file failures are logged, and this "NO" stands after the loop.
-                        FileType = "NO";
+                        processFiles = "NO";
                         ///Log Exception in Log File.
                         iLen = appPath.LastIndexOf("\\");
                         ErrorPath = appPath.Substring(0, iLen);
-                        Util.WriteToFile(ErrorPath, fileName, ex1.Message, out err_message);
+                        Util.WriteToFile(ErrorPath, fileName, ex.Message, out err_message);
                     }
                 }
 
-                if (FileType != "NO")
-                    FileType = "YES";
+                if (processFiles != "NO")
+                    processFiles = "YES";
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                FileType = "NO";
+                processFiles = "NO";
                 ///Log Exception in Log File.
                 iLen = appPath.LastIndexOf("\\");
                 ErrorPath = appPath.Substring(0, iLen);
-                Util.WriteToFile(ErrorPath, fileName, ex1.Message, out err_message);
+                Util.WriteToFile(ErrorPath, fileName, ex.Message, out err_message);
             }
 
-            return FileType;
+            return processFiles;
         }
 
         #endregion
@@ -358,7 +357,7 @@ namespace RALVEROService.App_Code
         /// <returns>Status Of the Operation.</returns>
         // ############# Process Selected Files Type ###################
 
-        private static string ProcessEncryption(List<string> SrcList, string Dst, bool move, string appPath, bool m_ProcessType, bool last_Action)
+        private static string ProcessEncryption(List<string> SrcList, string Dst, bool move, string appPath, bool processType, bool last_Action)
         {
             string processEnc = string.Empty;
             string DstTemp = string.Empty;
@@ -369,7 +368,7 @@ namespace RALVEROService.App_Code
                 List<string> Src = new List<string>();
                 for (int i = 0; i < SrcList.Count; i++)
                 {
-                    Src.Add(Util.un_format_Invalid_String(SrcList[i].ToString()));
+                    Src.Add(Util.un_format_Invalid_String(SrcList[i]));
                 }
 
                 //Check for the Valication Part Here
@@ -389,21 +388,21 @@ namespace RALVEROService.App_Code
                         // the folder of the appPath argument, which here is the plan XML path, and
                         // it shadows the static appPath.
                         string pass_word = Get_Password(appPath);
-                        if (m_ProcessType)
+                        if (processType)
                         {
                             #region Encryption
 
-                            string SrcFile = Src[i].ToString().Trim();
+                            string SrcFile = Src[i].Trim();
 
                             if (move)
                             {
                                 // Encrypted output keeps the full name and adds ".enc", e.g.
                                 // "a.txt" becomes "Dst\a.txt.enc".
-                                DstTemp = Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1) + ".enc";
+                                DstTemp = Dst + @"\" + Src[i].Substring(Src[i].LastIndexOf(Path.DirectorySeparatorChar) + 1) + ".enc";
                             }
                             else
                             {
-                                DstTemp = Src[i].ToString().Trim() + ".enc";
+                                DstTemp = Src[i].Trim() + ".enc";
                             }
 
                             CryptoProgressCallBack progressCallBack = new CryptoProgressCallBack(ProgressCallBackEncrypt);
@@ -414,24 +413,24 @@ namespace RALVEROService.App_Code
                         }
                         else
                         {
-                            #region Dectyption
+                            #region Decryption
 
-                            string SrcFile = Src[i].ToString().Trim(); 
+                            string SrcFile = Src[i].Trim(); 
 
                             if (move)
                             {
-                                DstTemp = Dst + @"\" + Src[i].ToString().Substring(Src[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                                DstTemp = Dst + @"\" + Src[i].Substring(Src[i].LastIndexOf(Path.DirectorySeparatorChar) + 1);
                             }
                             else
                             {
-                                DstTemp = Src[i].ToString().Trim();
+                                DstTemp = Src[i].Trim();
                             }
 
-                            // File_Length is the position of the last ".enc", and the Substring
+                            // enc_Position is the position of the last ".enc", and the Substring
                             // keeps the text before it, so "a.txt.enc" gives "a.txt".
-                            int File_Length = DstTemp.LastIndexOf(".enc");
+                            int enc_Position = DstTemp.LastIndexOf(".enc");
 
-                            DstTemp = DstTemp.Substring(0, File_Length);
+                            DstTemp = DstTemp.Substring(0, enc_Position);
 
                             CryptoProgressCallBack progressCallBack = new CryptoProgressCallBack(ProgressCallBackDecrypt);
                             CryptoHelp.DecryptFile(SrcFile, DstTemp, pass_word, progressCallBack);
@@ -439,26 +438,26 @@ namespace RALVEROService.App_Code
                             #endregion
                         }
                     }
-                    catch (Exception ex1)
+                    catch (Exception ex)
                     {
                         processEnc = "NO";
 
                         int iLen = appPath.LastIndexOf("\\");
                         string ErrorPath = appPath.Substring(0, iLen);
-                        Util.WriteToFile(ErrorPath, fileName, ex1.Message, out err_message);
+                        Util.WriteToFile(ErrorPath, fileName, ex.Message, out err_message);
                     }
                 }
                 // As in ProcessFiles, a "NO" set for a single file stands.
                 if (processEnc != "NO")
                     processEnc = "YES";
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
                 processEnc = "NO";
 
                 int iLen = appPath.LastIndexOf("\\");
                 string ErrorPath = appPath.Substring(0, iLen);
-                Util.WriteToFile(ErrorPath, fileName, ex1.Message, out err_message);
+                Util.WriteToFile(ErrorPath, fileName, ex.Message, out err_message);
             }
 
             return processEnc;
@@ -540,44 +539,44 @@ namespace RALVEROService.App_Code
 
                 // Only children of the root element are scanned. If several BackupName entries
                 // share an ID, they all update Last_Run, and the last one read sets each value.
-                foreach (XmlNode node1 in doc.ChildNodes)
+                foreach (XmlNode rootNode in doc.ChildNodes)
                 {
-                    if (node1.NodeType == XmlNodeType.Element)
+                    if (rootNode.NodeType == XmlNodeType.Element)
                     {
 
-                        foreach (XmlNode node in node1)
+                        foreach (XmlNode planNode in rootNode)
                         {
-                            if ((node.Name == "BackupName") && (node.Attributes != null))
+                            if ((planNode.Name == "BackupName") && (planNode.Attributes != null))
                             {
-                                foreach (XmlAttribute attribute in node.Attributes)
+                                foreach (XmlAttribute attribute in planNode.Attributes)
                                 {
                                     if ((attribute.Name == "ID") && (attribute.Value == bkName))
                                     {
-                                        foreach (XmlNode Childnodes in node)
+                                        foreach (XmlNode childNode in planNode)
                                         {
-                                            if (Childnodes.Name == "Source")
+                                            if (childNode.Name == "Source")
                                             {
-                                                Src = Childnodes.InnerText;
+                                                Src = childNode.InnerText;
                                             }
-                                            if (Childnodes.Name == "SubDir")
+                                            if (childNode.Name == "SubDir")
                                             {
                                                 // Convert.ToBoolean accepts only "True" or "False"
                                                 // in any case, so other text throws to the caller.
-                                                SubDir = Convert.ToBoolean(Childnodes.InnerText);
+                                                SubDir = Convert.ToBoolean(childNode.InnerText);
                                                 
                                             }
-                                            if (Childnodes.Name == "Destination")
+                                            if (childNode.Name == "Destination")
                                             {
-                                                Dst = Childnodes.InnerText;
+                                                Dst = childNode.InnerText;
                                             }
-                                            if (Childnodes.Name == "OverWrite")
+                                            if (childNode.Name == "OverWrite")
                                             {
-                                                OverWrite = Convert.ToBoolean(Childnodes.InnerText);
+                                                OverWrite = Convert.ToBoolean(childNode.InnerText);
                                             }
 
-                                            if (Childnodes.Name == "Last_Run")
+                                            if (childNode.Name == "Last_Run")
                                             {
-                                                Childnodes.InnerText = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
+                                                childNode.InnerText = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
                                             }
                                                                               
                                         }
@@ -644,40 +643,40 @@ namespace RALVEROService.App_Code
 
                 doc.Load(appPath);
 
-                foreach (XmlNode node1Outer in doc.ChildNodes)
+                foreach (XmlNode rootNode in doc.ChildNodes)
                 {
-                    if (node1Outer.NodeType == XmlNodeType.Element)
+                    if (rootNode.NodeType == XmlNodeType.Element)
                     {
-                        foreach (XmlNode node1 in node1Outer)
+                        foreach (XmlNode planNode in rootNode)
                         {
-                            if ((node1.Name == "BackupName") && (node1.Attributes != null))
+                            if ((planNode.Name == "BackupName") && (planNode.Attributes != null))
                             {
-                                foreach (XmlAttribute attribute in node1.Attributes)
+                                foreach (XmlAttribute attribute in planNode.Attributes)
                                 {
                                     if ((attribute.Name == "ID") && (attribute.Value == bkName))
                                     {
-                                        foreach (XmlNode node2 in node1)
+                                        foreach (XmlNode childNode in planNode)
                                         {
-                                            if (node2.Name == "Destination")
+                                            if (childNode.Name == "Destination")
                                             {
-                                                Dst = node2.InnerText;
+                                                Dst = childNode.InnerText;
 
                                             }
 
-                                            if (node2.Name == "OverWrite")
+                                            if (childNode.Name == "OverWrite")
                                             {
-                                                OverWrite = Convert.ToBoolean(node2.InnerText);
+                                                OverWrite = Convert.ToBoolean(childNode.InnerText);
                                             }
-                                            if (node2.Name == "FileList")
+                                            if (childNode.Name == "FileList")
                                             {
-                                                foreach (XmlNode node2Inner in node2)
+                                                foreach (XmlNode sourceNode in childNode)
                                                 {
-                                                    lstSrc.Add(node2Inner.InnerText);
+                                                    lstSrc.Add(sourceNode.InnerText);
                                                 }
                                             }
-                                            if (node2.Name == "Last_Run")
+                                            if (childNode.Name == "Last_Run")
                                             {
-                                                node2.InnerText = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
+                                                childNode.InnerText = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
                                             }
                                         }
                                     }
@@ -729,10 +728,10 @@ namespace RALVEROService.App_Code
         {
             List<string> lstSrc = new List<string>();
             string Dst = string.Empty;
-            bool PType = false;
+            bool processType = false;
             string ret_Copy_JobPlan = string.Empty;
             bool move = false;
-            bool m_LastAction = false;
+            bool lastAction = false;
 
             XmlDocument doc = new XmlDocument();
 
@@ -742,51 +741,51 @@ namespace RALVEROService.App_Code
             {
                 doc.Load(appPath);
 
-                foreach (XmlNode node1O in doc.ChildNodes)
+                foreach (XmlNode rootNode in doc.ChildNodes)
                 {
-                    if (node1O.NodeType == XmlNodeType.Element)
+                    if (rootNode.NodeType == XmlNodeType.Element)
                     {
 
-                        foreach (XmlNode node1 in node1O)
+                        foreach (XmlNode planNode in rootNode)
                         {
-                            if ((node1.Name == "BackupName") && (node1.Attributes != null))
+                            if ((planNode.Name == "BackupName") && (planNode.Attributes != null))
                             {
-                                foreach (XmlAttribute attribute in node1.Attributes)
+                                foreach (XmlAttribute attribute in planNode.Attributes)
                                 {
                                     if ((attribute.Name == "ID") && (attribute.Value == bkName))
                                     {
-                                        foreach (XmlNode node2 in node1)
+                                        foreach (XmlNode childNode in planNode)
                                         {
-                                            if (node2.Name == "Destination")
+                                            if (childNode.Name == "Destination")
                                             {
-                                                Dst = node2.InnerText;
+                                                Dst = childNode.InnerText;
 
                                             }
 
-                                            if (node2.Name == "Move")
+                                            if (childNode.Name == "Move")
                                             {
-                                                move = Convert.ToBoolean(node2.InnerText);
+                                                move = Convert.ToBoolean(childNode.InnerText);
                                             }
 
-                                            if (node2.Name == "LastAction")
+                                            if (childNode.Name == "LastAction")
                                             {
-                                                m_LastAction = Convert.ToBoolean(node2.InnerText);
+                                                lastAction = Convert.ToBoolean(childNode.InnerText);
                                             }
-                                            if (node2.Name == "FileList")
+                                            if (childNode.Name == "FileList")
                                             {
-                                                foreach (XmlNode node2Inner in node2)
+                                                foreach (XmlNode sourceNode in childNode)
                                                 {
-                                                    lstSrc.Add(node2Inner.InnerText);
+                                                    lstSrc.Add(sourceNode.InnerText);
                                                 }
                                             }
-                                            if (node2.Name == "ProcessType")
+                                            if (childNode.Name == "ProcessType")
                                             {
-                                                PType = Convert.ToBoolean(node2.InnerText);
+                                                processType = Convert.ToBoolean(childNode.InnerText);
                                             }
 
-                                            if (node2.Name == "Last_Run")
+                                            if (childNode.Name == "Last_Run")
                                             {
-                                                node2.InnerText = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
+                                                childNode.InnerText = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
                                             }
                                         }
                                     }
@@ -801,7 +800,7 @@ namespace RALVEROService.App_Code
                 {
                     // appPath is passed here as the plan XML path, so the password log is looked
                     // up beside that file.
-                    ret_Copy_JobPlan = ProcessEncryption(lstSrc, Dst, move, appPath, PType, m_LastAction);
+                    ret_Copy_JobPlan = ProcessEncryption(lstSrc, Dst, move, appPath, processType, lastAction);
                 }
 
             }
@@ -853,53 +852,53 @@ namespace RALVEROService.App_Code
 
                 doc.Load(appPath);
 
-                foreach (XmlNode node1 in doc.ChildNodes)
+                foreach (XmlNode rootNode in doc.ChildNodes)
                 {
-                    if (node1.NodeType == XmlNodeType.Element)
+                    if (rootNode.NodeType == XmlNodeType.Element)
                     {
-                        foreach (XmlNode node in node1)
+                        foreach (XmlNode planNode in rootNode)
                         {
-                            if ((node.Name == "BackupName") && (node.Attributes != null))
+                            if ((planNode.Name == "BackupName") && (planNode.Attributes != null))
                             {
-                                foreach (XmlAttribute attribute in node.Attributes)
+                                foreach (XmlAttribute attribute in planNode.Attributes)
                                 {
                                     if ((attribute.Name == "ID") && (attribute.Value == bkName))
                                     {
-                                        foreach (XmlNode node2 in node)
+                                        foreach (XmlNode childNode in planNode)
                                         {
-                                            if (node2.Name == "Source")
+                                            if (childNode.Name == "Source")
                                             {
-                                                Src = node2.InnerText;
+                                                Src = childNode.InnerText;
 
                                             }
-                                            if (node2.Name == "InstallDrv")
+                                            if (childNode.Name == "InstallDrv")
                                             {
-                                                InstallDrv = node2.InnerText;
+                                                InstallDrv = childNode.InnerText;
 
                                             }
-                                            if (node2.Name == "Destination")
+                                            if (childNode.Name == "Destination")
                                             {
-                                                Dst = node2.InnerText;
+                                                Dst = childNode.InnerText;
                                             }
-                                            if (node2.Name == "SSPassword")
+                                            if (childNode.Name == "SSPassword")
                                             {
-                                                SSafePassword = node2.InnerText;
+                                                SSafePassword = childNode.InnerText;
                                             }
-                                            if (node2.Name == "UserLogon")
+                                            if (childNode.Name == "UserLogon")
                                             {
-                                                SSafeUserLogon = node2.InnerText;
+                                                SSafeUserLogon = childNode.InnerText;
                                             }
-                                            if (node2.Name == "UserPassword")
+                                            if (childNode.Name == "UserPassword")
                                             {
-                                                SSafeUserPassword = node2.InnerText;
+                                                SSafeUserPassword = childNode.InnerText;
                                             }
-                                            if (node2.Name == "OverWrite")
+                                            if (childNode.Name == "OverWrite")
                                             {
-                                                overwrite = Convert.ToBoolean(node2.InnerText);
+                                                overwrite = Convert.ToBoolean(childNode.InnerText);
                                             }
-                                            if (node2.Name == "Last_Run")
+                                            if (childNode.Name == "Last_Run")
                                             {
-                                                node2.InnerText = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
+                                                childNode.InnerText = DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString();
                                             }
                                         }
                                     }
@@ -953,10 +952,10 @@ namespace RALVEROService.App_Code
             // "E:\Bk\Music". A source with no ":\" gives nPos -1 and appends the whole path.
             targetDirectory = targetDirectory + sourceDirectory.Substring(nPos + 1); ///Final destination is here
 
-            DirectoryInfo di1 = new DirectoryInfo(sourceDirectory);
-            DirectoryInfo di2 = new DirectoryInfo(targetDirectory);
+            DirectoryInfo diSource = new DirectoryInfo(sourceDirectory);
+            DirectoryInfo diTarget = new DirectoryInfo(targetDirectory);
 
-            if (CopyAll(di1, di2, overWrite)) return "YES";
+            if (CopyAll(diSource, diTarget, overWrite)) return "YES";
             return "NO";
         }
 
@@ -1123,13 +1122,11 @@ namespace RALVEROService.App_Code
 
                 if (File.Exists(file_path_only))
                 {
-                    StreamReader s = File.OpenText(file_path_only);
-                    return s;
+                    return File.OpenText(file_path_only);
                 }
                 else
                 {
-                    StreamReader s = null;
-                    return s;
+                    return null;
                 }
 
             }
@@ -1190,10 +1187,10 @@ namespace RALVEROService.App_Code
             string UserName = "admin";
 
             string ss_Location = string.Empty;
-            string netDSP = string.Empty;
+            string netDrive = string.Empty;
             string err_message = "";
             string In_Param = "";
-            string strError = string.Empty;
+            string processSSafe = string.Empty;
 
             Process ssProcess = new Process();
             // "false" is the not-found marker returned by Resolve_SS_Location.
@@ -1227,17 +1224,17 @@ namespace RALVEROService.App_Code
                 int iLen = appPath.LastIndexOf(@"\");
                 // The batch file sits beside appPath and is recreated on every run, so only the
                 // latest plan's commands remain.
-                string ErrorPath = appPath.Substring(0, iLen) + @"\Backup.bat";
+                string BatchPath = appPath.Substring(0, iLen) + @"\Backup.bat";
                 StreamWriter sw;
 
-                if (!Util.DoesPathExist(2, ErrorPath, false))
+                if (!Util.DoesPathExist(2, BatchPath, false))
                 {
-                    sw = File.CreateText(ErrorPath);
+                    sw = File.CreateText(BatchPath);
                 }
                 else
                 {
-                    File.Delete(ErrorPath);
-                    sw = File.CreateText(ErrorPath);
+                    File.Delete(BatchPath);
+                    sw = File.CreateText(BatchPath);
                 }
 
                 // The current time makes each archive name unique. "/" and ":" are replaced
@@ -1279,22 +1276,22 @@ namespace RALVEROService.App_Code
                     /// OPTION 2:
                     /// This means that only network/computer password is required - AND NO SourceSafe password is NEEDED. 
 
-                    #region Part 1
+                    #region Network Drive Logon
                     int nPos = (Src.IndexOf(@"\"));
 
-                    // netDSP is the part of the path before the first "\", e.g. "Z:" from
+                    // netDrive is the part of the path before the first "\", e.g. "Z:" from
                     // "Z:\vss". A UNC path starts with "\", so nPos is 0 and the whole path is
                     // used.
                     if (nPos > 0)
                     {
-                        netDSP = Src.Substring(0, nPos);
+                        netDrive = Src.Substring(0, nPos);
                     }
                     else
                     {
-                        netDSP = Src;
+                        netDrive = Src;
                     }
 
-                    Networking.Drv = netDSP;
+                    Networking.Drv = netDrive;
                     Networking.Load_Logical_Drive_Info();
 
                     string providerName = Networking.ProviderName; // Drive
@@ -1323,19 +1320,19 @@ namespace RALVEROService.App_Code
                     /// OPTION 3:
                     /// This means that BOTH SourceSafe AND network/computer PASSWORDS ARE REQUIRED. 
 
-                    #region Part 1
+                    #region Network Drive Logon
                     int nPos = (Src.IndexOf(@"\"));
 
                     if (nPos > 0)
                     {
-                        netDSP = Src.Substring(0, nPos);
+                        netDrive = Src.Substring(0, nPos);
                     }
                     else
                     {
-                        netDSP = Src;
+                        netDrive = Src;
                     }
 
-                    Networking.Drv = netDSP;
+                    Networking.Drv = netDrive;
                     Networking.Load_Logical_Drive_Info();
                     string providerName = Networking.ProviderName; // Drive
                     Networking.NetworkInfo();
@@ -1363,7 +1360,7 @@ namespace RALVEROService.App_Code
 
                 sw.Close();
 
-                ssProcess.StartInfo.FileName = ErrorPath;
+                ssProcess.StartInfo.FileName = BatchPath;
                 // Start returns at once and does not wait for ssarc to finish. Reading
                 // MainWindowHandle only reads the value.
                 ssProcess.Start();
@@ -1371,17 +1368,17 @@ namespace RALVEROService.App_Code
                 IntPtr processHandle = ssProcess.MainWindowHandle;
 
                 ///If there is no problem all the way through let it return YES.
-                strError = "YES";
+                processSSafe = "YES";
             }
             catch (Exception ex)
             {
-                strError = "NO";
+                processSSafe = "NO";
                 int iLen = appPath.LastIndexOf("\\");
                 string ErrorPath = appPath.Substring(0, iLen);
                 Util.WriteToFile(ErrorPath, fileName, ex.Message, out err_message);
             }
             out_ssProcess = ssProcess;
-            return strError;
+            return processSSafe;
         }
 
         /// <summary>
@@ -1452,7 +1449,7 @@ namespace RALVEROService.App_Code
 
             for (iCnt = 0; iCnt < lstSrc.Count; iCnt++)
             {
-                if (Util.DoesPathExist(0, lstSrc[iCnt].ToString(), false))
+                if (Util.DoesPathExist(0, lstSrc[iCnt], false))
                 {
                     SSExist = true;
                     break; //Break Right here as soon as the sorce was found.
@@ -1461,7 +1458,7 @@ namespace RALVEROService.App_Code
 
             if (SSExist)
             {
-                return lstSrc[iCnt].ToString();
+                return lstSrc[iCnt];
             }
             return "false";
         }

@@ -65,7 +65,7 @@ namespace RALVEROService.App_Code
 		private string m_SSafeUserPassword = string.Empty;
 		
 				
-		#region Private_Member_Variables
+		#region Private_Properties
 		private int BackUp_Type
 		{
 			get { return m_BackUp_Type; }
@@ -260,7 +260,7 @@ namespace RALVEROService.App_Code
 			get { return m_SSafeUserPassword; }
 			set { m_SSafeUserPassword = value; }
 		}
-		#endregion Private_Member_Variables
+		#endregion Private_Properties
 		
 		
 		#region Public_Methods
@@ -287,7 +287,7 @@ namespace RALVEROService.App_Code
 				RALVEROService.App_Code.ProcessPlan obj = new RALVEROService.App_Code.ProcessPlan ();
 				// Job type 0 selects the folder copy. The started process handed back through prcs
 				// is not kept.
-				strResult = obj.OpenFile (0, bkName, appPath, out prcs);
+				strResult = obj.OpenFile ((int)Plan.DIRECTORY, bkName, appPath, out prcs);
 			}
 			return strResult;
 		}
@@ -305,7 +305,7 @@ namespace RALVEROService.App_Code
 				RALVEROService.App_Code.ProcessPlan obj = new RALVEROService.App_Code.ProcessPlan ();
 				// Job type 1 selects the file copy. The process handed back through prcs is not
 				// kept.
-				strResult = obj.OpenFile (1, bkName, appPath, out prcs);
+				strResult = obj.OpenFile ((int)Plan.FILE, bkName, appPath, out prcs);
 			}
 			return strResult;
 		}
@@ -324,7 +324,7 @@ namespace RALVEROService.App_Code
 				RALVEROService.App_Code.ProcessPlan obj = new RALVEROService.App_Code.ProcessPlan ();
 				// Job type 2 selects encryption. The process handed back through prcs is kept
 				// below.
-				strResult = obj.OpenFile (2, bkName, appPath, out prcs);
+				strResult = obj.OpenFile ((int)Plan.ENCRYPTION, bkName, appPath, out prcs);
 			}
 			// Only the encryption job publishes its process, through the static Util.ssProcess. A
 			// later encryption run replaces the earlier one, and the value may be null if OpenFile
@@ -345,9 +345,9 @@ namespace RALVEROService.App_Code
 				RALVEROService.App_Code.ProcessPlan.fileName  = this.strErrorFile;
 				
 				RALVEROService.App_Code.ProcessPlan obj = new RALVEROService.App_Code.ProcessPlan ();
-				// Job type 3 selects the secure-safe copy. The process handed back through prcs is
+				// Job type 3 selects the SourceSafe archive. The process handed back through prcs is
 				// not kept.
-				strResult = obj.OpenFile (3, bkName, appPath, out prcs);
+				strResult = obj.OpenFile ((int)Plan.SOURCESAFE, bkName, appPath, out prcs);
 			}
 			return strResult;
 		}
