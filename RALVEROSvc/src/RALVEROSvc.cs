@@ -7,6 +7,7 @@ using System.ServiceProcess;
 using System.Timers;
 using System.Threading;
 using RALVEROService;
+using RALVEROService.App_Code;
 using Utilities;
 
 namespace RALVEROSvc
@@ -23,7 +24,7 @@ namespace RALVEROSvc
         private const string _base_path = _base + @"\" + _path;
         private System.ComponentModel.IContainer components;
         private string strErrorFile = "Error_Log.txt";
-        private int strType;
+        private int intType;
         private List<string> exe_Process = new List<string>();
         /// <summary>
         /// Held by the tick that is checking and running plans. A plan can outlast the interval,
@@ -105,15 +106,13 @@ namespace RALVEROSvc
             string str_Last_Run = string.Empty;
             // End::  Enter folder path that contain backup plan configuration data files.
 
-            clsLoadData ObjVal_Sch_Load_File = new clsLoadData();
+            clsLoadData objLoadData = new clsLoadData();
             DataTable dt_Load_File = new DataTable();
             DataTable dtLast_Run = new DataTable();
             string str_BK_Type = string.Empty;
             string str_ID = string.Empty;
-            string str_Backup_Name = string.Empty;
             string str_Plan_Date_Start = string.Empty;
             string str_Time_Start = string.Empty;
-            string str_Time_End = string.Empty;
             string str_Day_Mon = string.Empty;
             string str_Day_Tue = string.Empty;
             string str_Day_Wed = string.Empty;
@@ -122,12 +121,10 @@ namespace RALVEROSvc
             string str_Day_Sat = string.Empty;
             string str_Day_Sun = string.Empty;
             string str_Sch_Status = string.Empty;
-            string strLast_Run = string.Empty;
             string strDay_Today = string.Empty;
             DateTime dtNow = DateTime.Now;
             TimeSpan tsDiff_Time = new TimeSpan();
-            TimeSpan tsDiff_Time_Last_Run = new TimeSpan();
-            DateTime dt = new DateTime();
+            DateTime dtTime_Start = new DateTime();
             DateTime dtLast_Run_Time = new DateTime();
             bool blnExecute = false;
             string strResult = string.Empty;
@@ -156,10 +153,10 @@ namespace RALVEROSvc
                 {
                     clsParentData.Find_File_Path(exe_Process, false);
                 }
-                // strType is a field and doubles as the kind code passed to StartExternally: 0
+                // intType is a field and doubles as the kind code passed to StartExternally: 0
                 // directory, 1 file, 2 encrypt, 3 SSafe. The cases in the switch must stay in step
                 // with that numbering.
-                for (strType = 0; strType <= 3; strType++)
+                for (intType = (int)Plan.DIRECTORY; intType <= (int)Plan.SOURCESAFE; intType++)
                 {
 
                     // Both paths are rebuilt from Exe_Path on each pass, because the switch
@@ -167,25 +164,25 @@ namespace RALVEROSvc
                     strPath_Source = clsParentData.Exe_Path + @"\Data";
                     strPath_File = clsParentData.Exe_Path + @"\Data";
 
-                    switch (strType)
+                    switch (intType)
                     {
 
-                        case 0: //0 for Directory
+                        case (int)Plan.DIRECTORY:
                             strPath_Source = strPath_Source + @"\Dir_Schedule.xml";
                             strPath_File = strPath_File + @"\Directory.xml";
 
                             break;
-                        case 1: //1 for File
+                        case (int)Plan.FILE:
                             strPath_Source = strPath_Source + @"\File_Schedule.xml";
                             strPath_File = strPath_File + @"\Files.xml";
 
                             break;
-                        case 2: //2 for Encrypt
+                        case (int)Plan.ENCRYPTION:
                             strPath_Source = strPath_Source + @"\Encry_Schedule.xml";
                             strPath_File = strPath_File + @"\Encrypt.xml";
                             break;
 
-                        case 3: //3 for SSafe
+                        case (int)Plan.SOURCESAFE:
                             strPath_Source = strPath_Source + @"\SSafe_Schedule.xml";
                             strPath_File = strPath_File + @"\SSafe.xml";
                             break;
@@ -195,18 +192,16 @@ namespace RALVEROSvc
 
                     // Start:: Open the schedule file
 
-                    FileInfo f = new FileInfo(strPath_Source);
+                    FileInfo file_Schedule = new FileInfo(strPath_Source);
 
                     // A kind with no schedule file is skipped silently.
-                    if (f.Exists) // if the schedule file exists keep going
+                    if (file_Schedule.Exists) // if the schedule file exists keep going
                     {
-                        dt_Load_File = ObjVal_Sch_Load_File.Load_XML_File(strPath_Source);
+                        dt_Load_File = objLoadData.Load_XML_File(strPath_Source);
                         str_BK_Type = string.Empty;
                         str_ID = string.Empty;
-                        str_Backup_Name = string.Empty;
                         str_Plan_Date_Start = string.Empty;
                         str_Time_Start = string.Empty;
-                        str_Time_End = string.Empty;
                         str_Day_Mon = string.Empty;
                         str_Day_Tue = string.Empty;
                         str_Day_Wed = string.Empty;
@@ -215,7 +210,6 @@ namespace RALVEROSvc
                         str_Day_Sat = string.Empty;
                         str_Day_Sun = string.Empty;
                         str_Sch_Status = string.Empty;
-                        strLast_Run = string.Empty;
 
                         //  loop through the schedule file to find the backup plans to execute
                         foreach (DataRow row in dt_Load_File.Rows)
@@ -246,7 +240,7 @@ namespace RALVEROSvc
                             {
                                 // The data file is reloaded for every plan row, so each row sees
                                 // last-run times written by earlier rows in the same tick.
-                                dtLast_Run = ObjVal_Sch_Load_File.Load_XML_File(strPath_File); // retrieve last run of each plan.
+                                dtLast_Run = objLoadData.Load_XML_File(strPath_File); // retrieve last run of each plan.
 
                                 // Start:: Loop through data file to retreive the right last run for the current plan.
                                 foreach (DataRow row_Last in dtLast_Run.Rows)
@@ -266,8 +260,8 @@ namespace RALVEROSvc
                             // subtractions below compare only the time of day. For example,
                             // 14:03:40 becomes today at 14:03.
                             dtNow = Convert.ToDateTime(dtNow.ToShortTimeString());
-                            dt = Convert.ToDateTime(str_Time_Start); // retrieve the start time of tthe scheduled plan.
-                            dt = Convert.ToDateTime(dt.ToShortTimeString());
+                            dtTime_Start = Convert.ToDateTime(str_Time_Start); // retrieve the start time of tthe scheduled plan.
+                            dtTime_Start = Convert.ToDateTime(dtTime_Start.ToShortTimeString());
 
 
                             // Start:: Check the Backup Type 'ONE TIME'.
@@ -283,7 +277,7 @@ namespace RALVEROSvc
                                     {
                                         // Now minus start time, as for the other occurrences.
                                         // With a 14:05 start, checks from 14:05 to 14:09 pass.
-                                        tsDiff_Time = (dtNow.Subtract(dt));
+                                        tsDiff_Time = (dtNow.Subtract(dtTime_Start));
                                         if (tsDiff_Time.Hours == 0 && ((tsDiff_Time.Minutes > -0.01 && tsDiff_Time.Minutes < 5) || tsDiff_Time.Minutes == 0))
                                         {
                                             blnExecute = true; // indicates the backup can run 
@@ -295,11 +289,11 @@ namespace RALVEROSvc
                                 {
 
                                     RALVEROServ obj_RALVEROServ = new RALVEROServ();
-                                    var objAsync1 = new Execute_Schedule(obj_RALVEROServ.StartExternally);
+                                    var objAsync = new Execute_Schedule(obj_RALVEROServ.StartExternally);
                                     // BeginInvoke followed straight away by EndInvoke blocks this
                                     // tick until the plan has finished.
-                                    IAsyncResult objIAsync = objAsync1.BeginInvoke(strType, str_ID, clsParentData.Exe_Path + @"\Data", null, null);
-                                    strResult = objAsync1.EndInvoke(objIAsync);
+                                    IAsyncResult objIAsync = objAsync.BeginInvoke(intType, str_ID, clsParentData.Exe_Path + @"\Data", null, null);
+                                    strResult = objAsync.EndInvoke(objIAsync);
                                     // Any result containing "Failed" leaves the last run
                                     // untouched, so the plan stays eligible while its window
                                     // lasts.
@@ -308,7 +302,7 @@ namespace RALVEROSvc
                                         // Stored as long date plus long time. The weekly branch
                                         // reads it back with Convert.ToDateTime, so the two
                                         // formats must stay parseable in the same culture.
-                                        ObjVal_Sch_Load_File.Append_Last_Run(strPath_File, str_ID, DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString());
+                                        objLoadData.Append_Last_Run(strPath_File, str_ID, DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString());
                                     }
                                 }
                                 // End:: Execute the Plan.
@@ -353,7 +347,7 @@ namespace RALVEROSvc
                                     //if time in now is geater than or equal than the time to start the back up begain to backup 
                                     // Start:: Check Running Time of a Plan.
 
-                                    tsDiff_Time = (dtNow.Subtract(dt));
+                                    tsDiff_Time = (dtNow.Subtract(dtTime_Start));
                                     // Now minus start time. With a 14:05 start, checks from
                                     // 14:05 to 14:09 pass.
                                     if (tsDiff_Time.Hours == 0 && ((tsDiff_Time.Minutes < 5 && tsDiff_Time.Minutes > -0.01) || tsDiff_Time.Minutes == 0))
@@ -424,12 +418,12 @@ namespace RALVEROSvc
                                             {
 
                                                 RALVEROServ obj_RALVEROServ = new RALVEROServ();
-                                                var objAsync1 = new Execute_Schedule(obj_RALVEROServ.StartExternally);
-                                                IAsyncResult objIAsync = objAsync1.BeginInvoke(strType, str_ID, clsParentData.Exe_Path + @"\Data", null, null);
-                                                strResult = objAsync1.EndInvoke(objIAsync);
+                                                var objAsync = new Execute_Schedule(obj_RALVEROServ.StartExternally);
+                                                IAsyncResult objIAsync = objAsync.BeginInvoke(intType, str_ID, clsParentData.Exe_Path + @"\Data", null, null);
+                                                strResult = objAsync.EndInvoke(objIAsync);
                                                 if (!strResult.Contains("Failed"))
                                                 {
-                                                    ObjVal_Sch_Load_File.Append_Last_Run(strPath_File, str_ID, DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString());
+                                                    objLoadData.Append_Last_Run(strPath_File, str_ID, DateTime.Now.ToLongDateString() + " " + DateTime.Now.ToLongTimeString());
                                                 }
                                             }
                                         }

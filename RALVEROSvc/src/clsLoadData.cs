@@ -17,14 +17,11 @@ namespace RALVEROSvc
         /// </summary>
         public DataTable Load_XML_File(String strPath_File)
         {
-            string strLocation = strPath_File;
-            string sourcedata = strLocation;
-
-            DataSet dsTest = new DataSet();
-            System.Data.DataTable dtTest = new DataTable();
+            DataSet dsData = new DataSet();
+            System.Data.DataTable dtData = new DataTable();
 
             // open the file to read
-            FileStream myFileToRead = new FileStream(sourcedata, FileMode.Open);
+            FileStream myFileToRead = new FileStream(strPath_File, FileMode.Open);
 
             try
             {
@@ -35,11 +32,11 @@ namespace RALVEROSvc
                 settings.XmlResolver = null;
                 using (XmlReader reader = XmlReader.Create(myFileToRead, settings))
                 {
-                    dsTest.ReadXml(reader);
+                    dsData.ReadXml(reader);
                 }
 
                 // read the dataset table
-                dtTest = dsTest.Tables[0];
+                dtData = dsData.Tables[0];
                 
             }
             catch
@@ -50,7 +47,7 @@ namespace RALVEROSvc
             {
                  myFileToRead.Close();
             }
-            return dtTest;
+            return dtData;
         }
 
         /// <summary>
@@ -73,25 +70,25 @@ namespace RALVEROSvc
 
                     if (node.NodeType == XmlNodeType.Element)
                     {
-                        foreach (XmlNode td in node)
+                        foreach (XmlNode planNode in node)
                         {
                             
-                            if (td.Name == "BackupName" && td.Attributes != null)
+                            if (planNode.Name == "BackupName" && planNode.Attributes != null)
                             {
                                 // loop through the attributes to find the backup name equal to the pased argument
-                                foreach (XmlAttribute xa in td.Attributes)
+                                foreach (XmlAttribute attribute in planNode.Attributes)
                                 {
-                                    if (xa.Name == "ID")
+                                    if (attribute.Name == "ID")
                                     {
-                                        if (xa.Value == bkPlan_Name)
+                                        if (attribute.Value == bkPlan_Name)
                                         {
 
-                                            // loop through the backup name child nodes to find last run node and append the last time the test was run
-                                            foreach (XmlNode tr in td)
+                                            // loop through the backup name child nodes to find last run node and append the last time the plan was run
+                                            foreach (XmlNode childNode in planNode)
                                             {
-                                                if (tr.Name == "Last_Run")
+                                                if (childNode.Name == "Last_Run")
                                                 {
-                                                    tr.InnerText = strLast_Run;
+                                                    childNode.InnerText = strLast_Run;
 
                                                 }
                                                

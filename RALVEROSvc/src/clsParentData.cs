@@ -27,13 +27,13 @@ namespace RALVEROSvc
         /// <summary>
         /// Search the current system for RALVERO SAFE's installation.
         /// </summary>
-        /// <param name="strFileName_1">List of key words that specify the instalalation path</param>
-        public static void Find_File_Path(List<string> strFileName_1)
+        /// <param name="lstFileNames">List of key words that specify the instalalation path</param>
+        public static void Find_File_Path(List<string> lstFileNames)
         {
             try
             {
                 string strFilePath = String.Empty;
-                DriveInfo[] dRives = DriveInfo.GetDrives();
+                DriveInfo[] allDrives = DriveInfo.GetDrives();
                 System.OperatingSystem osInfo = System.Environment.OSVersion;
                 switch (osInfo.Platform)
                 {
@@ -43,15 +43,15 @@ namespace RALVEROSvc
                             case 0:
                             case 10:
                             case 90:
-                                for (int drives = 0; drives < dRives.Length; drives++)
+                                for (int drive = 0; drive < allDrives.Length; drive++)
                                 {
-                                    DirectoryInfo source1 = new DirectoryInfo(dRives[drives].ToString());
-                                    foreach (DirectoryInfo dir in source1.GetDirectories())
+                                    DirectoryInfo source = new DirectoryInfo(allDrives[drive].ToString());
+                                    foreach (DirectoryInfo dir in source.GetDirectories())
                                     {
                                         if (!dir.Attributes.ToString().Contains("System"))
                                         {
 
-                                            Process_Directories(strFileName_1, dir);
+                                            Process_Directories(lstFileNames, dir);
                                             // strFilePath is never assigned in this method, so
                                             // these break checks never fire. The search is stopped
                                             // only by foundPath inside Process_Directories.
@@ -82,15 +82,15 @@ namespace RALVEROSvc
                             case 3:
                             case 4:
                             case 5:
-                                for (int drives = 0; drives < dRives.Length; drives++)
+                                for (int drive = 0; drive < allDrives.Length; drive++)
                                 {
-                                    DirectoryInfo source = new DirectoryInfo(dRives[drives].ToString());
+                                    DirectoryInfo source = new DirectoryInfo(allDrives[drive].ToString());
                                     foreach (DirectoryInfo dir in source.GetDirectories())
                                     {
                                         if (!dir.Attributes.ToString().Contains("System"))
                                         {
 
-                                            Process_Directories(strFileName_1, dir);
+                                            Process_Directories(lstFileNames, dir);
                                             if (strFilePath != "")
                                             {
                                                 break;
@@ -110,15 +110,15 @@ namespace RALVEROSvc
                                 }
                                 break;
                             default:
-                                for (int drives = 0; drives < dRives.Length; drives++)
+                                for (int drive = 0; drive < allDrives.Length; drive++)
                                 {
-                                    DirectoryInfo source = new DirectoryInfo(dRives[drives].ToString());
+                                    DirectoryInfo source = new DirectoryInfo(allDrives[drive].ToString());
                                     foreach (DirectoryInfo dir in source.GetDirectories())
                                     {
                                         if (!dir.Attributes.ToString().Contains("System") && dir.FullName.Contains("Users") && !blnContinueSearch)
                                         {
 
-                                            Process_Directories(strFileName_1, dir);
+                                            Process_Directories(lstFileNames, dir);
                                             if (strFilePath != "")
                                             {
                                                 break;
@@ -126,7 +126,7 @@ namespace RALVEROSvc
                                         }
                                         else if (!dir.Attributes.ToString().Contains("System") && blnContinueSearch)
                                         {
-                                            Process_Directories(strFileName_1, dir);
+                                            Process_Directories(lstFileNames, dir);
                                             if (strFilePath != "")
                                             {
                                                 break;
@@ -153,7 +153,7 @@ namespace RALVEROSvc
                                     if (blnContinueSearch == false) // if the current scan is not the second, otherwise blnContinueSearch would be true
                                     {
                                         blnContinueSearch = true;
-                                        Find_File_Path(strFileName_1);
+                                        Find_File_Path(lstFileNames);
                                     }
 
                                 }
@@ -164,7 +164,7 @@ namespace RALVEROSvc
                     case System.PlatformID.Unix:
                         // The home folder is the counterpart of the Users folders searched first
                         // on Windows.
-                        Process_Directories(strFileName_1, new DirectoryInfo(Environment.GetEnvironmentVariable("HOME")));
+                        Process_Directories(lstFileNames, new DirectoryInfo(Environment.GetEnvironmentVariable("HOME")));
                         break;
                 }
             }
@@ -179,14 +179,14 @@ namespace RALVEROSvc
         /// <summary>
         /// Locates the installation path of RALVERO SAFE
         /// </summary>
-        /// <param name="strFileName_1">List of key words that specify the instalalation path</param>
+        /// <param name="lstFileNames">List of key words that specify the instalalation path</param>
         /// <param name="blnNoFilter">Flag specifies no filtering or avoiding system folders</param>
-        public static void Find_File_Path(List<string> strFileName_1, bool blnNoFilter)
+        public static void Find_File_Path(List<string> lstFileNames, bool blnNoFilter)
         {
             try
             {
                 string strFilePath = String.Empty;
-                DriveInfo[] dRives = DriveInfo.GetDrives();
+                DriveInfo[] allDrives = DriveInfo.GetDrives();
                 System.OperatingSystem osInfo = System.Environment.OSVersion;
                 switch (osInfo.Platform)
                 {
@@ -196,17 +196,17 @@ namespace RALVEROSvc
                             case 0:
                             case 10:
                             case 90:
-                                for (int drives = 0; drives < dRives.Length; drives++)
+                                for (int drive = 0; drive < allDrives.Length; drive++)
                                 {
-                                    DirectoryInfo source1 = new DirectoryInfo(dRives[drives].ToString());
-                                    foreach (DirectoryInfo dir in source1.GetDirectories())
+                                    DirectoryInfo source = new DirectoryInfo(allDrives[drive].ToString());
+                                    foreach (DirectoryInfo dir in source.GetDirectories())
                                     {
                                         // Users folders are excluded on the older platforms and
                                         // searched on version 6.
                                         if (!dir.Attributes.ToString().Contains("System") && !dir.FullName.Contains("Users"))
                                         {
 
-                                            Process_Directories_No_Filtering(strFileName_1, dir);
+                                            Process_Directories_No_Filtering(lstFileNames, dir);
                                             if (strFilePath != "")
                                             {
                                                 break;
@@ -235,15 +235,15 @@ namespace RALVEROSvc
                             case 3:
                             case 4:
                             case 5:
-                                for (int drives = 0; drives < dRives.Length; drives++)
+                                for (int drive = 0; drive < allDrives.Length; drive++)
                                 {
-                                    DirectoryInfo source = new DirectoryInfo(dRives[drives].ToString());
+                                    DirectoryInfo source = new DirectoryInfo(allDrives[drive].ToString());
                                     foreach (DirectoryInfo dir in source.GetDirectories())
                                     {
                                         if (!dir.Attributes.ToString().Contains("System") && !dir.FullName.Contains("Users"))
                                         {
 
-                                            Process_Directories_No_Filtering(strFileName_1, dir);
+                                            Process_Directories_No_Filtering(lstFileNames, dir);
                                             if (strFilePath != "")
                                             {
                                                 break;
@@ -263,15 +263,15 @@ namespace RALVEROSvc
                                 }
                                 break;
                             case 6:
-                                for (int drives = 0; drives < dRives.Length; drives++)
+                                for (int drive = 0; drive < allDrives.Length; drive++)
                                 {
-                                    DirectoryInfo source = new DirectoryInfo(dRives[drives].ToString());
+                                    DirectoryInfo source = new DirectoryInfo(allDrives[drive].ToString());
                                     foreach (DirectoryInfo dir in source.GetDirectories())
                                     {
                                         if (!dir.Attributes.ToString().Contains("System") && dir.FullName.Contains("Users"))
                                         {
 
-                                            Process_Directories_No_Filtering(strFileName_1, dir);
+                                            Process_Directories_No_Filtering(lstFileNames, dir);
                                             if (strFilePath != "")
                                             {
                                                 break;
@@ -279,7 +279,7 @@ namespace RALVEROSvc
                                         }
                                         else if (!dir.Attributes.ToString().Contains("System") && blnContinueSearch)
                                         {
-                                            Process_Directories_No_Filtering(strFileName_1, dir);
+                                            Process_Directories_No_Filtering(lstFileNames, dir);
                                             if (strFilePath != "")
                                             {
                                                 break;
@@ -306,7 +306,7 @@ namespace RALVEROSvc
                                         // This recursion happens only while blnContinueSearch is
                                         // false. After the first stage has recursed, it is already
                                         // true here.
-                                        Find_File_Path(strFileName_1, blnNoFilter);
+                                        Find_File_Path(lstFileNames, blnNoFilter);
                                     }
 
                                 }
@@ -315,7 +315,7 @@ namespace RALVEROSvc
                         break;
 
                     case System.PlatformID.Unix:
-                        Process_Directories_No_Filtering(strFileName_1, new DirectoryInfo(Environment.GetEnvironmentVariable("HOME")));
+                        Process_Directories_No_Filtering(lstFileNames, new DirectoryInfo(Environment.GetEnvironmentVariable("HOME")));
                         break;
                 }
             }
@@ -327,23 +327,21 @@ namespace RALVEROSvc
         /// <summary>
         /// Searches each folder for RALVERO SAFE's installation, filters system folders
         /// </summary>
-        /// <param name="strFileName_1">List of key words that specify the instalalation path</param>
+        /// <param name="lstFileNames">List of key words that specify the instalalation path</param>
         /// <param name="source">Folder to search</param>
-        private static void Process_Directories(List<string> strFileName_1, DirectoryInfo source)
+        private static void Process_Directories(List<string> lstFileNames, DirectoryInfo source)
         {
-            
-            string strFileName = String.Empty;
             try
             {
                 FileInfo[] files = source.GetFiles();
                 foreach (FileInfo file in files)
                 {
-                    for (int desired_File = 0; desired_File < strFileName_1.Count; desired_File++)
+                    for (int desired_File = 0; desired_File < lstFileNames.Count; desired_File++)
                     {
                         // Both the file name and the path comparisons are case-sensitive.
-                        if (strFileName_1[desired_File].ToString() == file.Name.ToString() && source.FullName.Contains("RALVERO SAFE"))
+                        if (lstFileNames[desired_File] == file.Name && source.FullName.Contains("RALVERO SAFE"))
                         {
-                            foundPath = file.FullName.ToString();
+                            foundPath = file.FullName;
                             int Last_Index = foundPath.LastIndexOf(Path.DirectorySeparatorChar);
                             // Cuts off the file name to keep its folder, so "D:\Apps\RALVERO
                             // SAFE\License.txt" becomes "D:\Apps\RALVERO SAFE".
@@ -367,7 +365,7 @@ namespace RALVEROSvc
                     {
                         if (!dirInfo.Attributes.ToString().Contains("System"))
                         {
-                            Process_Directories(strFileName_1, dirInfo);
+                            Process_Directories(lstFileNames, dirInfo);
                         }
                     }
                 }
@@ -385,22 +383,21 @@ namespace RALVEROSvc
         /// <summary>
         ///  Searches each folder for RALVERO SAFE's installation, filters system folders
         /// </summary>
-        /// <param name="strFileName_1">List of key words that specify the instalalation path</param>
+        /// <param name="lstFileNames">List of key words that specify the instalalation path</param>
         /// <param name="source">Folder to search</param>
-        private static void Process_Directories_No_Filtering(List<string> strFileName_1, DirectoryInfo source)
+        private static void Process_Directories_No_Filtering(List<string> lstFileNames, DirectoryInfo source)
         {
            string strError_Message = String.Empty;
-            string strFileName = String.Empty;
             try
             {
                 FileInfo[] files = source.GetFiles();
                 foreach (FileInfo file in files)
                 {
-                    for (int desired_File = 0; desired_File < strFileName_1.Count; desired_File++)
+                    for (int desired_File = 0; desired_File < lstFileNames.Count; desired_File++)
                     {
-                        if (strFileName_1[desired_File].ToString() == file.Name.ToString() && source.FullName.Contains("RALVERO SAFE"))
+                        if (lstFileNames[desired_File] == file.Name && source.FullName.Contains("RALVERO SAFE"))
                         {
-                            foundPath = file.FullName.ToString();
+                            foundPath = file.FullName;
                             int Last_Index = foundPath.LastIndexOf(Path.DirectorySeparatorChar);
                             foundPath = foundPath.Substring(0, Last_Index);
                             Exe_Path = foundPath;
@@ -420,7 +417,7 @@ namespace RALVEROSvc
                     {
                         if (!dirInfo.Attributes.ToString().Contains("System"))
                         {
-                           Process_Directories_No_Filtering(strFileName_1, dirInfo);
+                           Process_Directories_No_Filtering(lstFileNames, dirInfo);
                         }
                     }
                 }
