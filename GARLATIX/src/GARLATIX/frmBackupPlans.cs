@@ -226,16 +226,16 @@ namespace GARLATIX
                             {
                                 if (xNode.Name == "BackupName" && xNode.Attributes != null)
                                 {
-                                    foreach (XmlAttribute _attrib in xNode.Attributes)
+                                    foreach (XmlAttribute xAttrib in xNode.Attributes)
                                     {
-                                        if (_attrib.Name == "ID")
+                                        if (xAttrib.Name == "ID")
                                         {
-                                            strBuildDisplay.Append("Backup Plan Name:  " + _attrib.Value.ToString() +
+                                            strBuildDisplay.Append("Backup Plan Name:  " + xAttrib.Value +
                                             Environment.NewLine + Environment.NewLine);
                                             // The list entry is the raw ID. FindItem, edit, run
                                             // and delete all use this text to find the plan again.
-                                            lstPlanNames.Items.Add(_attrib.Value.ToString());
-                                            backupName = _attrib.Value.ToString();
+                                            lstPlanNames.Items.Add(xAttrib.Value);
+                                            backupName = xAttrib.Value;
                                             foreach (XmlNode xChild in xNode)
                                             {
                                                 if (xChild.Name == "Description")
@@ -426,7 +426,7 @@ namespace GARLATIX
             m_processType = p_Type;
             string bkName = string.Empty;
 
-            if (Convert.ToInt32(lstPlanNames.SelectedIndex) == -1)
+            if (lstPlanNames.SelectedIndex == -1)
             {
                 MessageBox.Show("Please select a Backup Plan" + Environment.NewLine
                 + "from the list above to run.",
@@ -440,7 +440,7 @@ namespace GARLATIX
                 bkName = lstPlanNames.SelectedItem.ToString();
                 // CheckThread shows its own warning and returns true when the thread for this type
                 // is alive. In that case nothing is started and no timer is touched.
-                if (CheckThread(Convert.ToInt32(p_Type)) == false)
+                if (CheckThread(p_Type) == false)
                 {
                     switch (p_Type)
                     {
@@ -1058,11 +1058,11 @@ namespace GARLATIX
                             {
                                 if ((xNode.Name == "ScheduleName") && (xNode.Attributes != null))
                                 {
-                                    foreach (XmlAttribute _Attrib in xNode.Attributes)
+                                    foreach (XmlAttribute xAttrib in xNode.Attributes)
                                     {
                                         // The match is an ordinal, case-sensitive comparison of
                                         // the ID with the plan name shown in the list.
-                                        if ((_Attrib.Name == "ID") && (_Attrib.Value == strPlan_Name))
+                                        if ((xAttrib.Name == "ID") && (xAttrib.Value == strPlan_Name))
                                         {
                                             strDisplayText.Append("Schedule Information for " + "\"" + strPlan_Name + "\"" + " Backup Plan" +
                                             Environment.NewLine);
@@ -1070,7 +1070,7 @@ namespace GARLATIX
                                             {
                                                 if (xChild.Name == "Occurrence")
                                                 {
-                                                    strDisplayText.Append("Schedule Type: " + xChild.InnerText.ToString() +
+                                                    strDisplayText.Append("Schedule Type: " + xChild.InnerText +
                                                     Environment.NewLine);
                                                 }
                                                 if (xChild.Name == "Date")
@@ -1078,9 +1078,9 @@ namespace GARLATIX
                                                     strDisplayText.Append("Schedule Date:  ");
                                                     // An empty Date or Time element is shown as "N/A"
                                                     // rather than left blank.
-                                                    if (xChild.InnerText.ToString() != "")
+                                                    if (xChild.InnerText != "")
                                                     {
-                                                        strDisplayText.Append(xChild.InnerText.ToString() +
+                                                        strDisplayText.Append(xChild.InnerText +
                                                         Environment.NewLine);
                                                     }
                                                     else
@@ -1091,9 +1091,9 @@ namespace GARLATIX
                                                 if (xChild.Name == "Time")
                                                 {
                                                     strDisplayText.Append("Schedule Time:  ");
-                                                    if (xChild.InnerText.ToString() != "")
+                                                    if (xChild.InnerText != "")
                                                     {
-                                                        strDisplayText.Append(xChild.InnerText.ToString() +
+                                                        strDisplayText.Append(xChild.InnerText +
                                                         Environment.NewLine);
                                                     }
                                                     else
@@ -1106,42 +1106,42 @@ namespace GARLATIX
                                                     // The "Scheduled to run on" heading is written only
                                                     // when a Monday element is present.
                                                     strDisplayText.Append("Scheduled to run on:" + Environment.NewLine);
-                                                    strDisplayText.Append("Monday:          " + Util.True_False_Flipper(xChild.InnerText.ToString()) +
+                                                    strDisplayText.Append("Monday:          " + Util.True_False_Flipper(xChild.InnerText) +
                                                     Environment.NewLine);
                                                 }
                                                 if (xChild.Name == "Tuesday")
                                                 {
-                                                    strDisplayText.Append("Tuesday:         " + Util.True_False_Flipper(xChild.InnerText.ToString()) +
+                                                    strDisplayText.Append("Tuesday:         " + Util.True_False_Flipper(xChild.InnerText) +
                                                     Environment.NewLine);
                                                 }
                                                 if (xChild.Name == "Wednesday")
                                                 {
-                                                    strDisplayText.Append("Wednesday:    " + Util.True_False_Flipper(xChild.InnerText.ToString()) +
+                                                    strDisplayText.Append("Wednesday:    " + Util.True_False_Flipper(xChild.InnerText) +
                                                     Environment.NewLine);
                                                 }
                                                 if (xChild.Name == "Thursday")
                                                 {
-                                                    strDisplayText.Append("Thursday:        " + Util.True_False_Flipper(xChild.InnerText.ToString()) +
+                                                    strDisplayText.Append("Thursday:        " + Util.True_False_Flipper(xChild.InnerText) +
                                                     Environment.NewLine);
                                                 }
                                                 if (xChild.Name == "Friday")
                                                 {
-                                                    strDisplayText.Append("Friday:             " + Util.True_False_Flipper(xChild.InnerText.ToString()) +
+                                                    strDisplayText.Append("Friday:             " + Util.True_False_Flipper(xChild.InnerText) +
                                                     Environment.NewLine);
                                                 }
                                                 if (xChild.Name == "Saturday")
                                                 {
-                                                    strDisplayText.Append("Saturday:         " + Util.True_False_Flipper(xChild.InnerText.ToString()) +
+                                                    strDisplayText.Append("Saturday:         " + Util.True_False_Flipper(xChild.InnerText) +
                                                     Environment.NewLine);
                                                 }
                                                 if (xChild.Name == "Sunday")
                                                 {
-                                                    strDisplayText.Append("Sunday:           " + Util.True_False_Flipper(xChild.InnerText.ToString()) +
+                                                    strDisplayText.Append("Sunday:           " + Util.True_False_Flipper(xChild.InnerText) +
                                                     Environment.NewLine);
                                                 }
                                                 if (xChild.Name == "Enabled")
                                                 {
-                                                    strDisplayText.Append("Schedule Enabled: " + Util.True_False_Flipper(xChild.InnerText.ToString()) +
+                                                    strDisplayText.Append("Schedule Enabled: " + Util.True_False_Flipper(xChild.InnerText) +
                                                     Environment.NewLine);
                                                 }
                                             }
@@ -1296,7 +1296,7 @@ namespace GARLATIX
             // The index is captured before the rebuild, because BuildStartupForm resets the combo
             // box to m_cmbExistingPlans_Indx. It is reselected afterwards so the user stays on the
             // same plan type.
-            int cmbIndx = cmbExistingPlans.SelectedIndex;;
+            int cmbIndx = cmbExistingPlans.SelectedIndex;
             if (lstPlanNames.SelectedIndex > -1)
             {
                 try

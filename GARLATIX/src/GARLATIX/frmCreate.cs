@@ -11,12 +11,13 @@ using CompileData;
 using GARLATIX.App_Code;
 using KeyGenerator;
 using IBackUp;
+using RALVEROService.App_Code;
 
 namespace GARLATIX
 {
     public partial class frmCreate : Form
     {
-        #region Backup File NAmes
+        #region Backup File Names
 
         private const string m_DirBackup_File = @"\Directory.xml";
         private const string m_FileBackup_File = @"\Files.xml";
@@ -474,7 +475,7 @@ namespace GARLATIX
         }
         #endregion
 
-        #region Destination Browns
+        #region Destination Browse
 
         private void btnDestFiles_Click(object sender, EventArgs e)
         {
@@ -505,21 +506,20 @@ namespace GARLATIX
             {
                 string strTemp = string.Empty;
                 
-                strTemp = dlgSource.FileName.ToString();
+                strTemp = dlgSource.FileName;
 
 
 
                 // The stored path is formatted with Util.format_Invalid_String. ValidateData
                 // unformats it again before checking that the file exists.
                 String strPath = Util.format_Invalid_String(strTemp);
-                int intIndex = strPath.LastIndexOf("\\");
 
-                int intIndex2 = strTemp.LastIndexOf(Path.DirectorySeparatorChar);
+                int intIndex = strTemp.LastIndexOf(Path.DirectorySeparatorChar);
                 //  Save the full path
                 fileEncryList.Add(strPath);
 
                 // Display the short name
-                lstEncry.Items.Add(strTemp.Substring(intIndex2 + 1));
+                lstEncry.Items.Add(strTemp.Substring(intIndex + 1));
 
             }
 
@@ -642,7 +642,7 @@ namespace GARLATIX
         {
             switch (fieldCheck)
             {
-                #region Diretory
+                #region Directory
                 case 0:
 
                     if (trd_0 == null)
@@ -1315,7 +1315,7 @@ namespace GARLATIX
         private bool CheckPath(int bkType, string strPath)
         {
             string strError = string.Empty;
-            bool blnCheck2;
+            bool blnExists;
 
             switch (bkType)
             {
@@ -1329,13 +1329,13 @@ namespace GARLATIX
                             if (di.Exists == true)
                             {
                                 // Path Exists
-                                blnCheck2 = true;
+                                blnExists = true;
                                 break;
                             }
                             else
                             {
                                 // Path Not found
-                                blnCheck2 = false;
+                                blnExists = false;
                                 break;
 
                             }
@@ -1345,7 +1345,7 @@ namespace GARLATIX
                             strError = string.Empty;
                             Util.WriteToFile(m_app_path, strErrorFile, Ex.Message, out strError);
                             MessageBox.Show(Ex.Message, "An Error has occurred", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                            blnCheck2 = false;
+                            blnExists = false;
                             break;
 
                         }
@@ -1361,13 +1361,13 @@ namespace GARLATIX
                             if (fi.Exists == true)
                             {
                                 // Path Exists
-                                blnCheck2 = true;
+                                blnExists = true;
                                 break;
                             }
                             else
                             {
                                 // Path Not found
-                                blnCheck2 = false;
+                                blnExists = false;
                                 break;
 
                             }
@@ -1379,18 +1379,18 @@ namespace GARLATIX
                             Util.WriteToFile(m_app_path, strErrorFile, Ex.Message, out strError);
                             MessageBox.Show(Ex.Message, "An Error has occurred", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 
-                            blnCheck2 = false;
+                            blnExists = false;
                             break;
 
                         }
                     }
 
                 default:
-                    blnCheck2 = true;
+                    blnExists = true;
                     break;
             }
 
-            return blnCheck2;
+            return blnExists;
 
         }
     
@@ -1413,7 +1413,7 @@ namespace GARLATIX
                         IBack objDirectory = new Compile();
 
                         // Set Backup Type
-                        objDirectory.BackUp_Type = 0;
+                        objDirectory.BackUp_Type = (int)Plan.DIRECTORY;
                         // Set Name of Backup
                         objDirectory.DirNameIdentifier = txtName.Text.Trim();
                         // Set Description of Backup
@@ -1485,7 +1485,7 @@ namespace GARLATIX
                         IBack objFiles = new Compile();
 
                         // Set Backup Type
-                        objFiles.BackUp_Type = 1;
+                        objFiles.BackUp_Type = (int)Plan.FILE;
                         objFiles.FileRemoveFlag = false;
 
                         // Set Name of Backup
@@ -1553,7 +1553,7 @@ namespace GARLATIX
                         IBack objEncryp = new Compile();
 
                         // Set Backup Type
-                        objEncryp.BackUp_Type = 2;
+                        objEncryp.BackUp_Type = (int)Plan.ENCRYPTION;
 
                         // Set Name of Backup
                         objEncryp.EncryNameIdentifier = txtEncryptName.Text.Trim();
@@ -1635,7 +1635,7 @@ namespace GARLATIX
                         IBack objSourceSafe = new Compile();
 
                         // Set Backup Type
-                        objSourceSafe.BackUp_Type = 3;
+                        objSourceSafe.BackUp_Type = (int)Plan.SOURCESAFE;
 
                         // Set Name of Backup
                         objSourceSafe.SSafeNameIdentifier = txtSourceName.Text.Trim();
@@ -1743,7 +1743,7 @@ namespace GARLATIX
 
         #endregion 
 
-        #region Text Box Changes - Blnd Plan as Saved flags
+        #region Text Box Changes - Plan Saved flags
 
         #region Directory
         /// <summary>
@@ -1927,17 +1927,16 @@ namespace GARLATIX
             {
                 string strTemp = string.Empty;
 
-                strTemp = openFileDialog1.FileName.ToString();
+                strTemp = openFileDialog1.FileName;
 
-                String strPath = Util.format_Invalid_String(openFileDialog1.FileName.ToString());
-                int intIndex = strPath.LastIndexOf("\\");
+                String strPath = Util.format_Invalid_String(openFileDialog1.FileName);
 
-                int intIndex2 = strTemp.LastIndexOf(Path.DirectorySeparatorChar);
+                int intIndex = strTemp.LastIndexOf(Path.DirectorySeparatorChar);
                 //  Save the full path
                 fileDirList.Add(strPath);
 
                 // Display the short name
-                lstFiles.Items.Add(strTemp.Substring(intIndex2 + 1));
+                lstFiles.Items.Add(strTemp.Substring(intIndex + 1));
 
             }
 
@@ -2060,7 +2059,7 @@ namespace GARLATIX
             {
                 string strTemp = string.Empty;
 
-                strTemp = openFileDialog1.FileName.ToString();
+                strTemp = openFileDialog1.FileName;
 
                 // Only a path containing "srcsafe.ini" is accepted. Any other choice clears the
                 // box so that ValidateData reports a missing database.
@@ -2084,7 +2083,7 @@ namespace GARLATIX
         {
             if (folderBrowserDialog2.ShowDialog() == DialogResult.OK)
             {
-                txtSourceDest.Text = folderBrowserDialog2.SelectedPath.ToString();
+                txtSourceDest.Text = folderBrowserDialog2.SelectedPath;
             }
         }
 
@@ -2094,7 +2093,7 @@ namespace GARLATIX
             {
                 string szTemp = string.Empty;
 
-                szTemp = folderBrowserDialog1.SelectedPath.ToString();
+                szTemp = folderBrowserDialog1.SelectedPath;
 
                 try
                 {
@@ -2105,7 +2104,7 @@ namespace GARLATIX
 
                     if (szTemp == "")
                     {
-                        szTemp = folderBrowserDialog1.SelectedPath.ToString();
+                        szTemp = folderBrowserDialog1.SelectedPath;
                     }
 
                     txtInstallDrive.Text = szTemp;
@@ -2113,7 +2112,7 @@ namespace GARLATIX
                 catch (Exception Ex)
                 {
                     // The fallback text is the whole folder chosen.
-                    txtInstallDrive.Text = folderBrowserDialog1.SelectedPath.ToString();
+                    txtInstallDrive.Text = folderBrowserDialog1.SelectedPath;
 
                     string strError;
                     strError = string.Empty;
@@ -2618,11 +2617,11 @@ namespace GARLATIX
         {
             if (trd_0 != null && trd_0.IsAlive == true)
             { 
-                string strT = Convert.ToString(trd_0.ThreadState);
+                string strState = Convert.ToString(trd_0.ThreadState);
 
                 try
                 {
-                    if (strT.Contains("Suspend"))
+                    if (strState.Contains("Suspend"))
                     {
                         trd_0.Resume();
                         trd_0.Abort();
@@ -2652,11 +2651,11 @@ namespace GARLATIX
         {
             if (trd_1 != null && trd_1.IsAlive == true)
             {
-                string strT = Convert.ToString(trd_1.ThreadState);
+                string strState = Convert.ToString(trd_1.ThreadState);
 
                 try
                 {
-                    if (strT.Contains("Suspend"))
+                    if (strState.Contains("Suspend"))
                     {
                         trd_1.Resume();
                         trd_1.Abort();
@@ -2686,11 +2685,11 @@ namespace GARLATIX
         {
             if (trd_2 != null && trd_2.IsAlive == true)
             {
-                string strT = Convert.ToString(trd_2.ThreadState);
+                string strState = Convert.ToString(trd_2.ThreadState);
 
                 try
                 {
-                    if (strT.Contains("Suspend"))
+                    if (strState.Contains("Suspend"))
                     {
                         trd_2.Resume();
                         trd_2.Abort();
@@ -2720,11 +2719,11 @@ namespace GARLATIX
         {
             if (trd_3 != null && trd_3.IsAlive == true)
             {
-                string strT = Convert.ToString(trd_3.ThreadState);
+                string strState = Convert.ToString(trd_3.ThreadState);
 
                 try
                 {
-                    if (strT.Contains("Suspend"))
+                    if (strState.Contains("Suspend"))
                     {
                         trd_3.Resume();
                         trd_3.Abort();
@@ -2835,17 +2834,17 @@ namespace GARLATIX
             xDoc.Load(strPath);
 
             //Move Nodes to Listbox
-            foreach (XmlNode nde in xDoc.ChildNodes)
+            foreach (XmlNode ndeRoot in xDoc.ChildNodes)
             {
-                if (nde.NodeType == XmlNodeType.Element)
+                if (ndeRoot.NodeType == XmlNodeType.Element)
                 {
-                    foreach (XmlNode nde2 in nde)
+                    foreach (XmlNode ndePlan in ndeRoot)
                     {
-                        if (nde2.Name == "BackupName")
+                        if (ndePlan.Name == "BackupName")
                         {
-                            if (nde2.Attributes != null)
+                            if (ndePlan.Attributes != null)
                             {
-                                foreach (XmlAttribute xAtt in nde2.Attributes)
+                                foreach (XmlAttribute xAtt in ndePlan.Attributes)
                                 {
                                     if (xAtt.Name == "ID")
                                     {
@@ -2854,23 +2853,23 @@ namespace GARLATIX
                                             txtName.Text = xAtt.Value.ToString();
 
                                             // Descendants
-                                            foreach (XmlNode nde3 in nde2)
+                                            foreach (XmlNode ndeSetting in ndePlan)
                                             {
-                                                if (nde3.Name == "Description")
+                                                if (ndeSetting.Name == "Description")
                                                 {
-                                                    txtDescr.Text = nde3.InnerText.ToString();
+                                                    txtDescr.Text = ndeSetting.InnerText;
                                                 }
-                                                if (nde3.Name == "Source")
+                                                if (ndeSetting.Name == "Source")
                                                 {
-                                                    txtSource.Text = Util.un_format_Invalid_String(nde3.InnerText.ToString());
+                                                    txtSource.Text = Util.un_format_Invalid_String(ndeSetting.InnerText);
                                                 }
-                                                if (nde3.Name == "SubDir")
+                                                if (ndeSetting.Name == "SubDir")
                                                 {
                                                     // Convert.ToBoolean accepts only "True" or "False"
                                                     // (case-insensitive) and throws FormatException on
                                                     // any other text. Nothing in this method catches
                                                     // that exception.
-                                                    if (Convert.ToBoolean(nde3.InnerText.ToString()) == true)
+                                                    if (Convert.ToBoolean(ndeSetting.InnerText) == true)
                                                     {
                                                         chkSourceSubs.Checked = true;
                                                     }
@@ -2880,9 +2879,9 @@ namespace GARLATIX
 
                                                     }
                                                 }
-                                                if (nde3.Name == "OverWrite")
+                                                if (ndeSetting.Name == "OverWrite")
                                                 {
-                                                    if (Convert.ToBoolean(nde3.InnerText.ToString()) == true)
+                                                    if (Convert.ToBoolean(ndeSetting.InnerText) == true)
                                                     {
                                                         rdoOverwrite.Checked = true;
                                                     }
@@ -2892,14 +2891,14 @@ namespace GARLATIX
                                                     }
                                                 }
 
-                                                if (nde3.Name == "Destination")
+                                                if (ndeSetting.Name == "Destination")
                                                 {
-                                                    txtDestination.Text = Util.un_format_Invalid_String(nde3.InnerText.ToString());
+                                                    txtDestination.Text = Util.un_format_Invalid_String(ndeSetting.InnerText);
                                                 }
 
-                                                if (nde3.Name == "Schedule")
+                                                if (ndeSetting.Name == "Schedule")
                                                 {
-                                                    blnDir_Schedule = Convert.ToBoolean(nde3.InnerText.ToString());
+                                                    blnDir_Schedule = Convert.ToBoolean(ndeSetting.InnerText);
                                                 }
 
                                             }
@@ -2950,17 +2949,17 @@ namespace GARLATIX
             xDoc.Load(strPath);
 
             //Move Nodes to Listbox
-            foreach (XmlNode nde in xDoc.ChildNodes)
+            foreach (XmlNode ndeRoot in xDoc.ChildNodes)
             {
-                if (nde.NodeType == XmlNodeType.Element)
+                if (ndeRoot.NodeType == XmlNodeType.Element)
                 {
-                    foreach (XmlNode nde2 in nde)
+                    foreach (XmlNode ndePlan in ndeRoot)
                     {
-                        if (nde2.Name == "BackupName")
+                        if (ndePlan.Name == "BackupName")
                         {
-                            if (nde2.Attributes != null)
+                            if (ndePlan.Attributes != null)
                             {
-                                foreach (XmlAttribute xAtt in nde2.Attributes)
+                                foreach (XmlAttribute xAtt in ndePlan.Attributes)
                                 {
                                     if (xAtt.Name == "ID")
                                     {
@@ -2969,22 +2968,22 @@ namespace GARLATIX
                                             txtFileName.Text = xAtt.Value.ToString();
 
                                             // Descendants
-                                            foreach (XmlNode nde3 in nde2)
+                                            foreach (XmlNode ndeSetting in ndePlan)
                                             {
-                                                if (nde3.Name == "Description")
+                                                if (ndeSetting.Name == "Description")
                                                 {
-                                                    txtFileDesc.Text = nde3.InnerText.ToString();
+                                                    txtFileDesc.Text = ndeSetting.InnerText;
                                                 }
-                                                if (nde3.Name == "FileList")
+                                                if (ndeSetting.Name == "FileList")
                                                 {
-                                                    foreach(XmlNode ndeFile in nde3)
+                                                    foreach(XmlNode ndeFile in ndeSetting)
                                                     {
 
                                                         // The stored text is unformatted to a plain path for
                                                         // the short display name, then reformatted for the
                                                         // path list. This keeps fileDirList in the same form
                                                         // that btnSourceFiles_Click adds.
-                                                        strDir = Util.un_format_Invalid_String(ndeFile.InnerText.ToString());
+                                                        strDir = Util.un_format_Invalid_String(ndeFile.InnerText);
                                                         strForDir = Util.format_Invalid_String(strDir);
                                                         // The display name is the text after the last
                                                         // path separator. For example "C:\Docs\a.txt" shows
@@ -2998,9 +2997,9 @@ namespace GARLATIX
 
                                                 }
 
-                                                if (nde3.Name == "OverWrite")
+                                                if (ndeSetting.Name == "OverWrite")
                                                 {
-                                                    if (Convert.ToBoolean(nde3.InnerText.ToString()) == true)
+                                                    if (Convert.ToBoolean(ndeSetting.InnerText) == true)
                                                     {
                                                         rdoOverwriteFiles.Checked = true;
                                                     }
@@ -3010,14 +3009,14 @@ namespace GARLATIX
                                                     }
                                                 }
 
-                                                if (nde3.Name == "Destination")
+                                                if (ndeSetting.Name == "Destination")
                                                 {
-                                                    txtDestinationFiles.Text = Util.un_format_Invalid_String(nde3.InnerText.ToString());
+                                                    txtDestinationFiles.Text = Util.un_format_Invalid_String(ndeSetting.InnerText);
                                                 }
 
-                                                if (nde3.Name == "Schedule")
+                                                if (ndeSetting.Name == "Schedule")
                                                 {
-                                                    blnFile_Schedule = Convert.ToBoolean(nde3.InnerText.ToString());
+                                                    blnFile_Schedule = Convert.ToBoolean(ndeSetting.InnerText);
                                                 }
 
                                             }
@@ -3066,17 +3065,17 @@ namespace GARLATIX
             xDoc.Load(strPath);
 
             //Move Nodes to Listbox
-            foreach (XmlNode nde in xDoc.ChildNodes)
+            foreach (XmlNode ndeRoot in xDoc.ChildNodes)
             {
-                if (nde.NodeType == XmlNodeType.Element)
+                if (ndeRoot.NodeType == XmlNodeType.Element)
                 {
-                    foreach (XmlNode nde2 in nde)
+                    foreach (XmlNode ndePlan in ndeRoot)
                     {
-                        if (nde2.Name == "BackupName")
+                        if (ndePlan.Name == "BackupName")
                         {
-                            if (nde2.Attributes != null)
+                            if (ndePlan.Attributes != null)
                             {
-                                foreach (XmlAttribute xAtt in nde2.Attributes)
+                                foreach (XmlAttribute xAtt in ndePlan.Attributes)
                                 {
                                     if (xAtt.Name == "ID")
                                     {
@@ -3085,17 +3084,17 @@ namespace GARLATIX
                                             txtEncryptName.Text = xAtt.Value.ToString();
 
                                             // Descendants
-                                            foreach (XmlNode nde3 in nde2)
+                                            foreach (XmlNode ndeSetting in ndePlan)
                                             {
-                                                if (nde3.Name == "Description")
+                                                if (ndeSetting.Name == "Description")
                                                 {
-                                                    txtEncryptDescr.Text = nde3.InnerText.ToString();
+                                                    txtEncryptDescr.Text = ndeSetting.InnerText;
                                                 }
-                                                if (nde3.Name == "FileList")
+                                                if (ndeSetting.Name == "FileList")
                                                 {
-                                                    foreach (XmlNode ndeFile in nde3)
+                                                    foreach (XmlNode ndeFile in ndeSetting)
                                                     {
-                                                        strDir = Util.un_format_Invalid_String(ndeFile.InnerText.ToString());
+                                                        strDir = Util.un_format_Invalid_String(ndeFile.InnerText);
                                                         strForDir = Util.format_Invalid_String(strDir);
                                                         intIndex = strDir.LastIndexOf(Path.DirectorySeparatorChar);
                                                         fileEncryList.Add(strForDir);
@@ -3104,9 +3103,9 @@ namespace GARLATIX
                                                     }
 
                                                 }
-                                                if (nde3.Name == "Move")
+                                                if (ndeSetting.Name == "Move")
                                                 {
-                                                    if (Convert.ToBoolean(nde3.InnerText.ToString()) == true)
+                                                    if (Convert.ToBoolean(ndeSetting.InnerText) == true)
                                                     {
                                                         rdoMove.Checked = true;
                                                     }
@@ -3116,9 +3115,9 @@ namespace GARLATIX
                                                     }
                                                 }
 
-                                                if (nde3.Name == "ProcessType")
+                                                if (ndeSetting.Name == "ProcessType")
                                                 {
-                                                    if (Convert.ToBoolean(nde3.InnerText.ToString()) == true)
+                                                    if (Convert.ToBoolean(ndeSetting.InnerText) == true)
                                                     {
                                                         rdoEncrypt.Checked = true;
                                                     }
@@ -3131,14 +3130,14 @@ namespace GARLATIX
                                                 // The second test is on the node's name, not its
                                                 // text, so any "Destination" node is applied, empty
                                                 // or not.
-                                                if (nde3.Name == "Destination" && nde3.Name.ToString() != "")
+                                                if (ndeSetting.Name == "Destination" && ndeSetting.Name.ToString() != "")
                                                 {
-                                                    txtEncryptDest.Text = Util.un_format_Invalid_String(nde3.InnerText.ToString());
+                                                    txtEncryptDest.Text = Util.un_format_Invalid_String(ndeSetting.InnerText);
                                                 }
 
-                                                if (nde3.Name == "Schedule")
+                                                if (ndeSetting.Name == "Schedule")
                                                 {
-                                                    blnEncry_Schedule = Convert.ToBoolean(nde3.InnerText.ToString());
+                                                    blnEncry_Schedule = Convert.ToBoolean(ndeSetting.InnerText);
                                                 }
 
                                             }
@@ -3179,17 +3178,17 @@ namespace GARLATIX
             xDoc.Load(strPath);
 
             //Move Nodes to Listbox
-            foreach (XmlNode nde in xDoc.ChildNodes)
+            foreach (XmlNode ndeRoot in xDoc.ChildNodes)
             {
-                if (nde.NodeType == XmlNodeType.Element)
+                if (ndeRoot.NodeType == XmlNodeType.Element)
                 {
-                    foreach (XmlNode nde2 in nde)
+                    foreach (XmlNode ndePlan in ndeRoot)
                     {
-                        if (nde2.Name == "BackupName")
+                        if (ndePlan.Name == "BackupName")
                         {
-                            if (nde2.Attributes != null)
+                            if (ndePlan.Attributes != null)
                             {
-                                foreach (XmlAttribute xAtt in nde2.Attributes)
+                                foreach (XmlAttribute xAtt in ndePlan.Attributes)
                                 {
                                     if (xAtt.Name == "ID")
                                     {
@@ -3198,43 +3197,43 @@ namespace GARLATIX
                                             txtSourceName.Text = xAtt.Value.ToString();
 
                                             // Descendants
-                                            foreach (XmlNode nde3 in nde2)
+                                            foreach (XmlNode ndeSetting in ndePlan)
                                             {
-                                                if (nde3.Name == "Description")
+                                                if (ndeSetting.Name == "Description")
                                                 {
-                                                    txtSourceDescr.Text = nde3.InnerText.ToString();
+                                                    txtSourceDescr.Text = ndeSetting.InnerText;
                                                 }
-                                                if (nde3.Name == "Source")
+                                                if (ndeSetting.Name == "Source")
                                                 {
-                                                    txtSourceSafeDB.Text = Util.un_format_Invalid_String(nde3.InnerText.ToString());
-                                                }
-
-                                                if (nde3.Name == "InstallDrv")
-                                                {
-                                                    txtInstallDrive.Text = nde3.InnerText.ToString();
+                                                    txtSourceSafeDB.Text = Util.un_format_Invalid_String(ndeSetting.InnerText);
                                                 }
 
-                                                if (nde3.Name == "Destination")
+                                                if (ndeSetting.Name == "InstallDrv")
                                                 {
-                                                    txtSourceDest.Text = Util.un_format_Invalid_String(nde3.InnerText.ToString());
+                                                    txtInstallDrive.Text = ndeSetting.InnerText;
                                                 }
 
-                                                if (nde3.Name == "Schedule")
+                                                if (ndeSetting.Name == "Destination")
                                                 {
-                                                    blnSSafe_Schedule = Convert.ToBoolean(nde3.InnerText.ToString());
+                                                    txtSourceDest.Text = Util.un_format_Invalid_String(ndeSetting.InnerText);
+                                                }
+
+                                                if (ndeSetting.Name == "Schedule")
+                                                {
+                                                    blnSSafe_Schedule = Convert.ToBoolean(ndeSetting.InnerText);
                                                 }
 
                                                 // "N/A" is the text SavePlan writes when no
                                                 // SourceSafe password was entered. It is skipped
                                                 // here so the password boxes stay empty instead of
                                                 // showing "N/A".
-                                                if (nde3.Name == "SSPassword" && nde3.InnerText.ToString() != "N/A")
+                                                if (ndeSetting.Name == "SSPassword" && ndeSetting.InnerText != "N/A")
                                                 {
                                                     // Both boxes get the same text so that
                                                     // ValidateData's match check passes when the plan is
                                                     // saved again unchanged.
-                                                    txtSSPassword.Text = (nde3.InnerText.ToString());
-                                                    txtReSSPassword.Text = (nde3.InnerText.ToString());
+                                                    txtSSPassword.Text = (ndeSetting.InnerText);
+                                                    txtReSSPassword.Text = (ndeSetting.InnerText);
                                                 }
 
                                             }

@@ -93,7 +93,7 @@ namespace GARLATIX
 
         public string password { get; set; }
 
-        public frmPassword(String pword,String ky)
+        public frmPassword(String pword,String key)
         {
             //
             // Required for Windows Form Designer support
@@ -162,8 +162,8 @@ namespace GARLATIX
             if (Util.DoesPathExist(1, strFilePath, false))
             {
                 clsLicense = KeyGenerator.clsLicenseKeySingleton.GetInstance();
-                StreamReader objReader1 = clsLicense.ReadFromFile(strFile);
-                strIn = objReader1.ReadLine();
+                StreamReader objReader = clsLicense.ReadFromFile(strFile);
+                strIn = objReader.ReadLine();
 
                 try
                 {
@@ -179,7 +179,7 @@ namespace GARLATIX
                         else
                         {
                             //Get the next line
-                            strIn = objReader1.ReadLine();
+                            strIn = objReader.ReadLine();
                         }
                     }
                 }
@@ -191,7 +191,7 @@ namespace GARLATIX
                 catch
                 {
                 }
-                objReader1.Close();
+                objReader.Close();
             }
             pword = tword;
             return bFound;

@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using RALVEROService;
+using RALVEROService.App_Code;
 using Utilities;
 
 namespace GARLATIX.App_Code
@@ -32,7 +33,7 @@ namespace GARLATIX.App_Code
 
         /// <summary>
         /// Create or set String that 
-        /// will hold the SafeSite backup path and file name
+        /// will hold the SourceSafe backup path and file name
         /// </summary>
         public string SSafe_backupName { get; set; }
 
@@ -65,10 +66,9 @@ namespace GARLATIX.App_Code
 
                 mut_0.WaitOne();
 
-                string strBackupDirName = Dir_backupName;
-                var lib = new RALVEROServ();
+                var objService = new RALVEROServ();
 
-                string results = lib.StartExternally(0, strBackupDirName, strPath);
+                string results = objService.StartExternally((int)Plan.DIRECTORY, Dir_backupName, strPath);
 
                 mut_0.ReleaseMutex();
 
@@ -100,10 +100,9 @@ namespace GARLATIX.App_Code
 
                 mut_1.WaitOne();
 
-                string strBackupDirName = File_backupName;
-                var lib = new RALVEROServ();
+                var objService = new RALVEROServ();
 
-                string results = lib.StartExternally(1, strBackupDirName, strPath);
+                string results = objService.StartExternally((int)Plan.FILE, File_backupName, strPath);
 
                 mut_1.ReleaseMutex();
 
@@ -135,10 +134,9 @@ namespace GARLATIX.App_Code
 
                 mut_2.WaitOne();
 
-                string strBackupDirName = Encry_backupName;
-                var lib = new RALVEROServ();
+                var objService = new RALVEROServ();
 
-                string results = lib.StartExternally(2, strBackupDirName, strPath);
+                string results = objService.StartExternally((int)Plan.ENCRYPTION, Encry_backupName, strPath);
 
                 mut_2.ReleaseMutex();
 
@@ -155,7 +153,7 @@ namespace GARLATIX.App_Code
 
         /// <summary>
         /// This Method will Perform the GarlaTix Service
-        /// for an SafeSite Restore
+        /// for a SourceSafe Restore
         /// </summary>
         public void RunSSafe()
         {
@@ -170,10 +168,9 @@ namespace GARLATIX.App_Code
 
                 mut_3.WaitOne();
 
-                string strBackupDirName = SSafe_backupName;
-                var lib = new RALVEROServ();
+                var objService = new RALVEROServ();
 
-                string results = lib.StartExternally(3, strBackupDirName, strPath);
+                string results = objService.StartExternally((int)Plan.SOURCESAFE, SSafe_backupName, strPath);
 
                 mut_3.ReleaseMutex();
 
@@ -194,17 +191,14 @@ namespace GARLATIX.App_Code
         /// </summary>
         public bool Check_Password()
         {
-            bool _checkPassword;
             //Set the Deciding Variables,
             //Get the current solutions path.
             string strPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             strPath += @"\Data";
 
-            var lib = new RALVEROServ();
+            var objService = new RALVEROServ();
 
-            _checkPassword = lib.Check_Password(strPath);
-
-            return _checkPassword;
+            return objService.Check_Password(strPath);
 
         }
     }
