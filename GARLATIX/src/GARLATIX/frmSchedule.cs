@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using CompileData;
 using IBackUp;
+using RALVEROService.App_Code;
 
 namespace GARLATIX
 {
@@ -13,7 +14,7 @@ namespace GARLATIX
     {
         #region Variables
         /// <summary>
-        /// 0 Directory, 1 Files, 2 Encryption, 3 SourceSafe, from the plan group's name.
+        /// The plan type, from the plan group's name.
         /// </summary>
         private int m_ScheduleType;
         private string m_PlanName = string.Empty;
@@ -27,16 +28,16 @@ namespace GARLATIX
             switch (planGroup)
             {
                 case "Directory Backup Plans":
-                    m_ScheduleType = 0;
+                    m_ScheduleType = (int)Plan.DIRECTORY;
                     break;
                 case "File Backup Plans":
-                    m_ScheduleType = 1;
+                    m_ScheduleType = (int)Plan.FILE;
                     break;
                 case "Encryption Backup Plans":
-                    m_ScheduleType = 2;
+                    m_ScheduleType = (int)Plan.ENCRYPTION;
                     break;
                 case "SourceSafe Backup Plans":
-                    m_ScheduleType = 3;
+                    m_ScheduleType = (int)Plan.SOURCESAFE;
                     break;
             }
             lblPlan.Text = planGroup + ": " + planName;
